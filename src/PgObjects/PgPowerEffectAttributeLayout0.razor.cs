@@ -1,0 +1,274 @@
+using System;
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Rendering;
+using Microsoft.AspNetCore.Components.Web;
+using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
+using System.Net.Http;
+using WpfLayout.Blazor;
+using System.Windows.Controls;
+using WpfLayout.Blazor.ExpressionElements;
+using System.Windows.Documents;
+using System.Windows;
+using Blazored.LocalStorage;
+using System.Web;
+using PgSearch;
+using PgSearch.On_demand;
+
+namespace PgObjects
+{
+	/// <summary>
+	/// Layout for one power effect: an attribute icon docked left, then a grid holding a
+	/// description and a wrap panel of links. The data context comes from the binding tree, not
+	/// from parameters.
+	/// </summary>
+	public class PgPowerEffectAttributeLayout0 : LayoutComponentBase, ILayout, IFrameworkElementParent
+	{
+		protected override void OnInitialized()
+		{
+			object dataContext;
+			// DataContext must be set before base.OnInitialized so that child elements created
+			// during the first render can resolve their bindings against it.
+			BindingTree.InitLayout(this, out dataContext);
+			DataContext = dataContext;			
+			base.OnInitialized();
+		}
+
+		protected override void OnAfterRender(bool firstRender)
+		{
+			base.OnAfterRender(firstRender);
+			if (firstRender)
+			{
+				// Attaching to the parent only after the first render means the parent sees a
+				// layout whose element tree already exists. Later renders must not attach it
+				// again.
+				Parent?.SetAttachedLayout(this);
+			}
+		}
+
+		public ILayoutParent? Parent { get; private set; }
+		public object? DataContext { get; private set; }
+		public PanelElement RootPanel { get; private set; }
+
+		public void SetParent(ILayoutParent parent)
+		{
+			Parent = parent;
+		}
+
+		/// <summary>
+		/// Lookup by name always fails, because no element in this layout is registered under a
+		/// name.
+		/// </summary>
+		public bool FindChildByName(string name, out FrameworkElement? child)
+		{
+			child = null;
+			return false;
+		}
+
+		/// <summary>
+		/// Only the last child added is kept. A child that is not a PanelElement sets RootPanel to
+		/// null.
+		/// </summary>
+		public void AddChild(FrameworkElement child)
+		{
+			RootPanel = child as PanelElement;
+		}
+
+		public void NotifyChildLoaded(FrameworkElement child)
+		{
+			// A loaded child counts as the whole layout being loaded, so the parent may be
+			// notified once for each child that reports loading.
+			Parent?.NotifyLayoutLoaded(this);
+		}
+
+		protected override void BuildRenderTree(RenderTreeBuilder builder)
+		{
+			// The layout cascades itself so that nested elements can find it as their
+			// IFrameworkElementParent.
+			builder.OpenComponent<CascadingValue<PgPowerEffectAttributeLayout0>>(0);
+			builder.AddAttribute(1, "Value", this);
+			builder.AddAttribute(2, "ChildContent", (RenderFragment)RenderLayoutContent);
+			builder.CloseComponent();
+		}
+
+		private void RenderLayoutContent(RenderTreeBuilder builder)
+		{
+			// Body is emitted ahead of the dock panel, so any content the page supplies comes
+			// before this layout's own elements.
+			builder.AddContent(3, Body);
+			builder.AddMarkupContent(4, "\r\n\r\n");
+			builder.OpenComponent<DockPanelElement>(5);
+			// Ids are fixed per element and differ between the two layouts (1479–1488 here), so an
+			// element can be told apart from its twin in the other layout.
+			builder.AddAttribute(6, "Id", 1479);
+			builder.AddAttribute(7, "ChildContent", (RenderFragment)RenderDockPanel);
+			builder.CloseComponent();
+		}
+
+		private void RenderDockPanel(RenderTreeBuilder builder)
+		{
+			builder.OpenComponent<DockPanelContent>(8);
+			builder.AddAttribute(9, "Dock", "Left");
+			builder.AddAttribute(10, "ChildContent", (RenderFragment)RenderDockedContent);
+			builder.CloseComponent();
+		}
+
+		private void RenderDockedContent(RenderTreeBuilder builder)
+		{
+			builder.OpenComponent<DockPanelContainer>(11);
+			builder.AddAttribute(12, "ChildContent", (RenderFragment)RenderAttributeIcon);
+			builder.CloseComponent();
+			builder.AddMarkupContent(17, "\r\n        ");
+			builder.OpenComponent<DockPanelContent>(18);
+			builder.AddAttribute(19, "Dock", "None");
+			builder.AddAttribute(20, "ChildContent", (RenderFragment)RenderDescriptionContainer);
+			builder.CloseComponent();
+		}
+
+		private void RenderAttributeIcon(RenderTreeBuilder builder)
+		{
+			builder.OpenComponent<ContentControl>(13);
+			// The attribute key is turned into an object from the AttributeObjects collection, and
+			// the icon template is then applied to that object.
+			builder.AddAttribute(14, "ContentBinding", "{Binding Path=Attribute_Key, Converter=convKeyToObject, ConverterParameter=AttributeObjects}");
+			builder.AddAttribute(15, "ContentTemplate", "AttributeIconIdListTemplate");
+			builder.AddAttribute(16, "Id", 1480);
+			builder.CloseComponent();
+		}
+
+		private void RenderDescriptionContainer(RenderTreeBuilder builder)
+		{
+			builder.OpenComponent<DockPanelContainer>(21);
+			// IsLast marks this as the container that takes the remaining space beside the docked
+			// icon.
+			builder.AddAttribute(22, "IsLast", true);
+			builder.AddAttribute(23, "ChildContent", (RenderFragment)RenderDescriptionGrid);
+			builder.CloseComponent();
+		}
+
+		private void RenderDescriptionGrid(RenderTreeBuilder builder)
+		{
+			builder.OpenComponent<GridElement>(24);
+			builder.AddAttribute(25, "Id", 1481);
+			builder.AddAttribute(26, "Margin", "5,0,0,0");
+			builder.AddAttribute(27, "Content", (RenderFragment)RenderGridCells);
+			builder.CloseComponent();
+		}
+
+		private void RenderGridCells(RenderTreeBuilder builder)
+		{
+			builder.OpenComponent<GridContent>(28);
+			builder.AddAttribute(29, "ChildContent", (RenderFragment)RenderDescription);
+			builder.CloseComponent();
+			builder.AddMarkupContent(34, "\r\n                        ");
+			builder.OpenComponent<GridContent>(35);
+			builder.AddAttribute(36, "ChildContent", (RenderFragment)RenderLinks);
+			builder.CloseComponent();
+		}
+
+		private void RenderDescription(RenderTreeBuilder builder)
+		{
+			builder.OpenComponent<TextBlock>(30);
+			builder.AddAttribute(31, "TextBinding", "{Binding Converter=convPowerEffectToDescription}");
+			builder.AddAttribute(32, "Id", 1482);
+			// The description can be hidden by its own converter while the links below stay
+			// visible.
+			builder.AddAttribute(33, "VisibilityBinding", "{Binding Converter=convPowerEffectToDescriptionVisibility}");
+			builder.CloseComponent();
+		}
+
+		private void RenderLinks(RenderTreeBuilder builder)
+		{
+			builder.OpenComponent<WrapPanelElement>(37);
+			builder.AddAttribute(38, "Id", 1483);
+			// When this converter hides the wrap panel, the attribute link and the whole skill
+			// condition are hidden with it.
+			builder.AddAttribute(39, "VisibilityBinding", "{Binding Converter=convPowerEffectToAttributeLinkVisibility}");
+			builder.AddAttribute(40, "ChildContent", (RenderFragment)RenderLinkItems);
+			builder.CloseComponent();
+		}
+
+		private void RenderLinkItems(RenderTreeBuilder builder)
+		{
+			builder.OpenComponent<WrapPanelContent>(41);
+			builder.AddAttribute(42, "ChildContent", (RenderFragment)RenderAttributeLink);
+			builder.CloseComponent();
+			builder.AddMarkupContent(50, "\r\n                                ");
+			builder.OpenComponent<WrapPanelContent>(51);
+			builder.AddAttribute(52, "ChildContent", (RenderFragment)RenderSkillCondition);
+			builder.CloseComponent();
+		}
+
+		private void RenderAttributeLink(RenderTreeBuilder builder)
+		{
+			builder.OpenComponent<Hyperlink>(43);
+			builder.AddAttribute(44, "Command", "NavigateLinkCommand");
+			builder.AddAttribute(45, "CommandParameterBinding", "{Binding Converter=convPowerEffectToAttributeLink}");
+			builder.AddAttribute(46, "TextBinding", "{Binding Converter=convPowerEffectToAttributeLinkName, Mode=OneWay}");
+			// Navigation goes through NavigateLinkCommand with the bound parameter. NavigateUri
+			// holds only a placeholder.
+			builder.AddAttribute(47, "NavigateUri", "unused");
+			builder.AddAttribute(48, "TextWrap", true);
+			builder.AddAttribute(49, "Id", 1484);
+			builder.CloseComponent();
+		}
+
+		private void RenderSkillCondition(RenderTreeBuilder builder)
+		{
+			builder.OpenComponent<WrapPanelElement>(53);
+			builder.AddAttribute(54, "Id", 1485);
+			// The skill condition has its own visibility, so the attribute link can appear without
+			// a "when … is active" clause.
+			builder.AddAttribute(55, "VisibilityBinding", "{Binding Converter=convPowerEffectToSkillLinkVisibility}");
+			builder.AddAttribute(56, "Margin", "5,0,0,0");
+			builder.AddAttribute(57, "ChildContent", (RenderFragment)RenderSkillConditionItems);
+			builder.CloseComponent();
+		}
+
+		private void RenderSkillConditionItems(RenderTreeBuilder builder)
+		{
+			// The order "when", skill link, "is active" makes up the sentence. Each piece sits in
+			// its own wrap item so the sentence can break between words.
+			builder.OpenComponent<WrapPanelContent>(58);
+			builder.AddAttribute(59, "ChildContent", (RenderFragment)RenderWhenText);
+			builder.CloseComponent();
+			builder.AddMarkupContent(63, "\r\n                                        ");
+			builder.OpenComponent<WrapPanelContent>(64);
+			builder.AddAttribute(65, "ChildContent", (RenderFragment)RenderSkillLink);
+			builder.CloseComponent();
+			builder.AddMarkupContent(74, "\r\n                                        ");
+			builder.OpenComponent<WrapPanelContent>(75);
+			builder.AddAttribute(76, "ChildContent", (RenderFragment)RenderIsActiveText);
+			builder.CloseComponent();
+		}
+
+		private void RenderWhenText(RenderTreeBuilder builder)
+		{
+			builder.OpenComponent<TextBlock>(60);
+			builder.AddAttribute(61, "Text", "when");
+			builder.AddAttribute(62, "Id", 1486);
+			builder.CloseComponent();
+		}
+
+		private void RenderSkillLink(RenderTreeBuilder builder)
+		{
+			builder.OpenComponent<Hyperlink>(66);
+			builder.AddAttribute(67, "Command", "NavigateLinkCommand");
+			builder.AddAttribute(68, "CommandParameterBinding", "{Binding Converter=convPowerEffectToSkillLink}");
+			builder.AddAttribute(69, "TextBinding", "{Binding Converter=convPowerEffectToSkillLinkName, Mode=OneWay}");
+			builder.AddAttribute(70, "NavigateUri", "unused");
+			builder.AddAttribute(71, "TextWrap", true);
+			builder.AddAttribute(72, "Id", 1487);
+			builder.AddAttribute(73, "Margin", "5,0,5,0");
+			builder.CloseComponent();
+		}
+
+		private void RenderIsActiveText(RenderTreeBuilder builder)
+		{
+			builder.OpenComponent<TextBlock>(77);
+			builder.AddAttribute(78, "Text", "is active");
+			builder.AddAttribute(79, "TextWrap", true);
+			builder.AddAttribute(80, "Id", 1488);
+			builder.CloseComponent();
+		}
+	}
+}

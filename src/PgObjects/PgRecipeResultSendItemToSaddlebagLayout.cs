@@ -1,0 +1,97 @@
+using Microsoft.AspNetCore.Components;
+using WpfLayout.Blazor;
+using System.Windows;
+using WpfLayout.Blazor.Extensions;
+using System.Windows.Controls;
+using PgObjects.Extensions;
+
+namespace PgObjects
+{
+    /// <summary>
+    /// Shows the saddlebag outcome as fixed text; nothing in this template reads from the
+    /// DataContext.
+    /// </summary>
+    public class PgRecipeResultSendItemToSaddlebagLayout : LayoutComponentBase, IDataTemplateHost, IFrameworkElementParent
+    {
+        #region OVERRIDES
+        protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
+        {
+            __builder.OpenComponent(0, typeof(CascadingValue<PgRecipeResultSendItemToSaddlebagLayout>));
+            __builder.AddAttribute(1, "Value", this);
+            __builder.AddAttribute(2, "ChildContent", (RenderFragment)((__builder2) =>
+            {
+                __builder2.AddContent(3, Body);
+                __builder2.AddMarkupContent(4, "\r\n\r\n");
+                __builder2.OpenComponent(5, typeof(Grid));
+                __builder2.AddAttribute(6, "Id", 1677);
+                __builder2.AddAttribute(7, "Content", (RenderFragment)((__builder3) =>
+                {
+                    __builder3.OpenComponent(8, typeof(GridContent));
+                    // Right padding on the cell plus right margin on the text gives ten units of
+                    // space after the label, five from each.
+                    __builder3.AddAttribute(9, "Padding", new Thickness(0D, 0D, 5D, 0D));
+                    __builder3.AddAttribute(10, "ChildContent", (RenderFragment)((__builder4) =>
+                    {
+                        __builder4.OpenComponent(11, typeof(TextBlock));
+                        // TextInit sets literal text rather than a binding, so this label stays
+                        // the same for every recipe using this template.
+                        __builder4.AddAttribute(12, "TextInit", "Send Item To Saddlebag");
+                        __builder4.AddAttribute(13, "TextWrap", true);
+                        __builder4.AddAttribute(14, "Id", 1678);
+                        __builder4.AddAttribute(15, "Margin", new Thickness(0D, 0D, 5D, 0D));
+                        __builder4.CloseComponent();
+                    }
+                    ));
+                    __builder3.CloseComponent();
+                }
+                ));
+                __builder2.CloseComponent();
+            }
+            ));
+            __builder.CloseComponent();
+        }
+
+        [Parameter]
+        public IDataTemplateParent? Parent { get; set; }
+        [Parameter]
+        public object? DataContext { get; set; }
+        [Parameter]
+        public object? HostReference { get; set; }
+        [Parameter]
+        public int HostIndex { get; set; } = -1;
+        #endregion
+
+        #region RESULT PROPERTIES
+        #endregion
+
+        #region IFRAMELEMENTPARENT
+        public FrameworkElement? Root { get; private set; }
+
+        /// <summary>
+        /// Name lookup always fails here because the template has no named children to return.
+        /// </summary>
+        public bool FindChildByName(string name, out FrameworkElement? child)
+        {
+            child = null;
+            return false;
+        }
+
+        public void AddChild(FrameworkElement child)
+        {
+            // Setting Root replaces any earlier child, so only one child can be reached through
+            // Root.
+            this.Root = child;
+        }
+
+        public void NotifyChildVisibilityChanged(FrameworkElement child, bool force)
+        {
+        }
+
+        public void NotifyChildLoaded(FrameworkElement child)
+        {
+            // Forwarding requires a Parent; without one the loaded signal goes nowhere.
+            Parent?.NotifyTemplateLoaded(this);
+        }
+        #endregion
+    }
+}

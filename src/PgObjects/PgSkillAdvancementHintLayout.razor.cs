@@ -1,0 +1,95 @@
+#pragma warning disable 1591
+
+namespace PgObjects
+{
+	using Microsoft.AspNetCore.Components;
+	using Microsoft.AspNetCore.Components.Rendering;
+	using WpfLayout.Blazor;
+	using System.Windows;
+	using System.Windows.Controls;
+
+	public class PgSkillAdvancementHintLayout : LayoutComponentBase, IDataTemplateHost, IFrameworkElementParent
+	{
+		public FrameworkElement Root { get; private set; }
+
+		public bool FindChildByName(string name, out FrameworkElement child)
+		{
+			child = null;
+			return false;
+		}
+
+		public void AddChild(FrameworkElement child)
+		{
+			Root = child;
+		}
+
+		public void NotifyChildVisibilityChanged(FrameworkElement child, bool force)
+		{
+		}
+
+		public void NotifyChildLoaded(FrameworkElement child)
+		{
+			Parent?.NotifyTemplateLoaded(this);
+		}
+
+		protected override void BuildRenderTree(RenderTreeBuilder builder)
+		{
+			// Cascading this instance lets the nested elements find this host; only the last one
+			// added is kept as Root.
+			builder.OpenComponent<CascadingValue<PgSkillAdvancementHintLayout>>(0);
+			builder.AddAttribute(1, "Value", this);
+			builder.AddAttribute(2, "ChildContent", new RenderFragment(body =>
+			{
+				body.AddContent(3, Body);
+				body.AddMarkupContent(4, "\r\n\r\n");
+				body.OpenComponent<StackPanel>(5);
+				body.AddAttribute(6, "Orientation", WpfLayout.Blazor.Orientation.Vertical);
+				body.AddAttribute(7, "Id", 1735);
+				// The hint comes first and the race limit after it; sequence numbers 9 to 22 must
+				// stay unique and in this order for Blazor's diffing.
+				body.AddAttribute(8, "ChildContent", new RenderFragment(panel =>
+				{
+					panel.OpenComponent<StackPanelContent>(9);
+					panel.AddAttribute(10, "ChildContent", new RenderFragment(item =>
+					{
+						item.OpenComponent<TextBlock>(11);
+						item.AddAttribute(12, "TextBinding", "{Binding Path=Hint}");
+						item.AddAttribute(13, "TextWrap", true);
+						item.AddAttribute(14, "Id", 1736);
+						item.CloseComponent();
+					}));
+					panel.CloseComponent();
+					panel.AddMarkupContent(15, "\r\n    ");
+					panel.OpenComponent<StackPanelContent>(16);
+					panel.AddAttribute(17, "ChildContent", new RenderFragment(item =>
+					{
+						item.OpenComponent<TextBlock>(18);
+						// The same converter as the whole-object text, but the RaceRestriction
+						// parameter asks it for the race limit note.
+						item.AddAttribute(19, "TextBinding", "{Binding Converter=convObjectToText, ConverterParameter=RaceRestriction}");
+						item.AddAttribute(20, "FontStyle", "Italic");
+						item.AddAttribute(21, "TextWrap", true);
+						item.AddAttribute(22, "Id", 1737);
+						item.CloseComponent();
+					}));
+					panel.CloseComponent();
+				}));
+				body.CloseComponent();
+			}));
+			builder.CloseComponent();
+		}
+
+		[Parameter]
+		public IDataTemplateParent Parent { get; set; }
+
+		[Parameter]
+		public object DataContext { get; set; }
+
+		[Parameter]
+		public object HostReference { get; set; }
+
+		[Parameter]
+		public int HostIndex { get; set; } = -1;
+	}
+}
+#pragma warning restore 1591

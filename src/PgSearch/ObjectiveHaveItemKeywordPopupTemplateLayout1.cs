@@ -1,0 +1,138 @@
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.CompilerServices;
+using Microsoft.AspNetCore.Components.Rendering;
+using Microsoft.AspNetCore.Components.Web;
+using Microsoft.JSInterop;
+using System;
+using System.Resources;
+using System.Windows.Controls.Primitives;
+using WpfLayout.Blazor;
+using WpfLayout.Blazor.Translates;
+using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
+using WpfLayout.Blazor.Service;
+using PgObjects;
+using System.Windows.Controls;
+using System.Windows;
+using System.Windows.Data;
+using PgSearch.BattleMaps;
+using WpfLayout.Blazor.RichTextBoxTranslates;
+using WpfLayout.Blazor.TreeViewTranslates;
+
+
+namespace PgSearch
+{
+    public class ObjectiveHaveItemKeywordPopupTemplateLayout1 : LayoutComponentBase, ILayout, IFrameworkElementParent
+    {
+        /// <summary>
+        /// The data context is obtained from the binding tree and stored before base initialization
+        /// runs, so it is already set when the base class or the first render reads it.
+        /// </summary>
+        protected override void OnInitialized()
+        {
+            BindingTree.InitLayout(this, out var dataContext);
+            DataContext = dataContext;
+            base.OnInitialized();
+        }
+
+        public void SetParent(ILayoutParent parent)
+        {
+            Parent = parent;
+        }
+
+        /// <summary>
+        /// Attachment waits until after the first render, when the rendered elements exist; later
+        /// renders never attach the layout again.
+        /// </summary>
+        protected override void OnAfterRender(bool firstRender)
+        {
+            base.OnAfterRender(firstRender);
+
+            if (firstRender)
+            {
+                // Without a parent, nothing is attached and no error is raised.
+                Parent?.SetAttachedLayout(this);
+            }
+        }
+
+        public ILayoutParent Parent { get; private set; }
+        public object DataContext { get; private set; }
+        public PanelElement RootPanel { get; private set; }
+        /// <summary>
+        /// Lookup by name always fails here, so callers must handle a false result and a null
+        /// child.
+        /// </summary>
+        public bool FindChildByName(string name, out FrameworkElement child)
+        {
+            child = null;
+            return false;
+        }
+        /// <summary>
+        /// Only a panel is kept as the root; any other element leaves RootPanel null.
+        /// </summary>
+        public void AddChild(FrameworkElement child)
+        {
+            RootPanel = child as PanelElement;
+        }
+        /// <summary>
+        /// Each loaded child raises the parent's layout-loaded notice, so the parent may be told
+        /// more than once.
+        /// </summary>
+        public void NotifyChildLoaded(FrameworkElement child)
+        {
+            Parent?.NotifyLayoutLoaded(this);
+        }
+        protected override void BuildRenderTree(RenderTreeBuilder __builder)
+        {
+            // This layout is cascaded to everything below it, so nested elements can reach it as
+            // their parent.
+            __Blazor.PgSearch.ObjectiveHaveItemKeywordPopupTemplateLayout1.TypeInference.CreateCascadingValue_0(__builder, 0, 1, this, 2, delegate (RenderTreeBuilder __builder2)
+            {
+                // Body is rendered ahead of the bordered panel, not inside it.
+                __builder2.AddContent(3, Body);
+                __builder2.AddMarkupContent(4, "\r\n\r\n");
+                __builder2.OpenComponent<BorderElement>(5);
+                __builder2.AddAttribute(6, "BackgroundColor", "#FFFFFFFF");
+                __builder2.AddAttribute(7, "BorderBrushColor", "#808080FF");
+                __builder2.AddAttribute(8, "BorderThickness", "1,1,1,1");
+                // Each element's Id number must stay unique across layouts, since this panel uses
+                // 174 to 176.
+                __builder2.AddAttribute(9, "Id", RuntimeHelpers.TypeCheck(174));
+                __builder2.AddAttribute(10, "ChildContent", (RenderFragment)delegate (RenderTreeBuilder __builder3)
+                {
+                    __builder3.OpenComponent<BorderContent>(11);
+                    __builder3.AddAttribute(12, "ChildContent", (RenderFragment)delegate (RenderTreeBuilder __builder4)
+                    {
+                        __builder4.OpenComponent<ScrollViewerElement>(13);
+                        __builder4.AddAttribute(14, "Id", RuntimeHelpers.TypeCheck(175));
+                        // Past 300 units of height the list scrolls instead of growing the pop-up.
+                        __builder4.AddAttribute(15, "MaxHeight", RuntimeHelpers.TypeCheck(300.0));
+                        __builder4.AddAttribute(16, "ChildContent", (RenderFragment)delegate (RenderTreeBuilder __builder5)
+                        {
+                            __builder5.OpenComponent<ScrollViewerContent>(17);
+                            __builder5.AddAttribute(18, "ChildContent", (RenderFragment)delegate (RenderTreeBuilder __builder6)
+                            {
+                                __builder6.OpenComponent<ItemsControlElement<object>>(19);
+                                // The converter is looked up by this name, so renaming it breaks
+                                // the list without a compile error.
+                                __builder6.AddAttribute(20, "ItemsSourceBinding", "{Binding Path=Keyword, Converter=convItemKeywordToItemCollection}");
+                                __builder6.AddAttribute(21, "ItemTemplate", "ObjectivePopupItemTemplate");
+                                __builder6.AddAttribute(22, "Id", RuntimeHelpers.TypeCheck(176));
+                                __builder6.AddAttribute(23, "Margin", "2,0,2,2");
+                                __builder6.AddAttribute(24, "ChildContent", (RenderFragment)delegate (RenderTreeBuilder __builder7)
+                                {
+                                    __builder7.OpenComponent<ItemsControlContent<object>>(25);
+                                    __builder7.CloseComponent();
+                                });
+                                __builder6.CloseComponent();
+                            });
+                            __builder5.CloseComponent();
+                        });
+                        __builder4.CloseComponent();
+                    });
+                    __builder3.CloseComponent();
+                });
+                __builder2.CloseComponent();
+            });
+        }
+    }
+}
