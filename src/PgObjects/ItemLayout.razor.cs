@@ -7,8 +7,6 @@ namespace PgObjects
 {
     public partial class PgItemLayout : LayoutComponentBase, IDataTemplateHost, IFrameworkElementParent
     {
-        public IDataTemplateParent Parent { get; set; }
-
         public FrameworkElement Root { get; private set; }
         public bool FindChildByName(string name, out FrameworkElement child)
         {
