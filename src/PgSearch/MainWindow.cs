@@ -18,7 +18,7 @@ namespace PgSearch
     /// </summary>
     public class MainWindow : ILayoutParent, INotifyPropertyChanged
     {
-        public const int MaxSearchResultCount = 50;
+        public const int MaxSearchResultCount = 30;
         private const string SettingsKey = "Settings";
 
         private readonly ILocalStorageService LocalStorage;

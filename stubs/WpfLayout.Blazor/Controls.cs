@@ -68,6 +68,12 @@ namespace WpfLayout.Blazor
     public class ButtonPart : ComponentBase { }
     public class PopupPart : ComponentBase { }
 
+    /// <summary>Named by the razor layouts' @layout; it shows its body.</summary>
+    public class LayoutBase : LayoutComponentBase
+    {
+        protected override void BuildRenderTree(RenderTreeBuilder builder) => builder.AddContent(0, Body);
+    }
+
     /// <summary>The cascading value of the older generated helpers.</summary>
     public class LayoutCascadingValue<TValue> : CascadingValue<TValue> { }
 }
@@ -162,6 +168,7 @@ namespace System.Windows.Controls
                 return;
             Open(builder, "img", "object-fit:contain;" + style);
             builder.AddAttribute(1, "src", source.ToString());
+            builder.AddAttribute(2, "alt", "");
             builder.CloseElement();
         }
     }
@@ -219,6 +226,7 @@ namespace System.Windows.Controls
         }
     }
 
+    [CascadingTypeParameter(nameof(TItem))]
     public class ItemsControlElement<TItem> : ItemsElement
     {
         [Parameter] public Orientation PanelOrientation { get; set; } = Orientation.Vertical;
@@ -242,6 +250,7 @@ namespace System.Windows.Controls
 
     public abstract class ListBox : ItemsElement { }
 
+    [CascadingTypeParameter(nameof(TData))]
     public class ListBoxElement<TData> : ListBox
     {
         [Parameter] public string SelectedIndexBinding { get; set; }
@@ -278,6 +287,7 @@ namespace System.Windows.Controls
         internal void Refresh() => StateHasChanged();
     }
 
+    [CascadingTypeParameter(nameof(TItem))]
     public class ListViewElement<TItem> : ListViewBase
     {
 

@@ -1,0 +1,35 @@
+namespace Converters
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Globalization;
+    using System.Windows.Data;
+    using WpfLayout.Blazor;
+
+    /// <summary>The heading of an object's kind, as the search results show it.</summary>
+    public class ObjectToTypeNameConverter : IValueConverter, IResource
+    {
+        private static readonly Dictionary<string, string> TypeNames = new()
+        {
+            ["PgAbility"] = "Abilities",
+            ["PgAttribute"] = "Attributes",
+            ["PgDirectedGoal"] = "Goals",
+            ["PgEffect"] = "Effects",
+            ["PgItem"] = "Items",
+            ["PgLoreBook"] = "Lore Books",
+            ["PgNpc"] = "NPC",
+            ["PgPlayerTitle"] = "Player Titles",
+            ["PgPower"] = "Powers",
+            ["PgQuest"] = "Quests",
+            ["PgRecipe"] = "Recipes",
+            ["PgSkill"] = "Skills",
+            ["PgStorageVault"] = "Storage Vaults",
+        };
+
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+            => value == null ? string.Empty : TypeNames.GetValueOrDefault(value.GetType().Name, value.GetType().Name);
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+            => BindingOperations.DisconnectedSource;
+    }
+}
