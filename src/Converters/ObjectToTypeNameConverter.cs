@@ -3,11 +3,9 @@ namespace Converters
     using System;
     using System.Collections.Generic;
     using System.Globalization;
-    using System.Windows.Data;
-    using WpfLayout.Blazor;
 
     /// <summary>The heading of an object's kind, as the search results show it.</summary>
-    public class ObjectToTypeNameConverter : IValueConverter, IResource
+    public class ObjectToTypeNameConverter : OneWayConverter
     {
         private static readonly Dictionary<string, string> TypeNames = new()
         {
@@ -26,10 +24,7 @@ namespace Converters
             ["PgStorageVault"] = "Storage Vaults",
         };
 
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        public override object Convert(object value, Type targetType, object parameter, CultureInfo culture)
             => value == null ? string.Empty : TypeNames.GetValueOrDefault(value.GetType().Name, value.GetType().Name);
-
-        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
-            => BindingOperations.DisconnectedSource;
     }
 }

@@ -12,7 +12,7 @@ namespace PgObjects
     using System.Windows.Controls.Primitives;
     using WpfLayout.Blazor;
     using System.Windows.Data;
-    using PgObjects;
+    using global::PgObjects;
     
     public partial class PgAbilityRequirementHasEffectKeywordLayout1 : Microsoft.AspNetCore.Components.LayoutComponentBase, WpfLayout.Blazor.ILayout, WpfLayout.Blazor.IFrameworkElementParent
     {

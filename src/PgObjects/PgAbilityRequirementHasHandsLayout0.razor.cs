@@ -11,7 +11,7 @@ namespace PgObjects
     using System.Windows.Controls;
     using System.Windows.Controls.Primitives;
     using WpfLayout.Blazor;
-    using PgObjects;
+    using global::PgObjects;
     
     public partial class PgAbilityRequirementHasHandsLayout0 : Microsoft.AspNetCore.Components.LayoutComponentBase, WpfLayout.Blazor.ILayout, WpfLayout.Blazor.IFrameworkElementParent
     {

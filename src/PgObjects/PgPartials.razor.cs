@@ -5,7 +5,7 @@ namespace PgObjects
     using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
     using Microsoft.Extensions.Configuration;
     using System.Text.Json;
-    using PgObjects;
+    using global::PgObjects;
     using WpfLayout.Blazor;
     using WpfLayout.Css;
     using System.Windows;

@@ -10,7 +10,7 @@ namespace PgObjects
     using global::Microsoft.AspNetCore.Components;
 #nullable restore
 #line 1 "C:\Users\devuser\source\repos\PgSearch\PgObjects\PgPlayerTitleLayout0.razor"
-using PgObjects;
+using global::PgObjects;
 
 #line default
 #line hidden

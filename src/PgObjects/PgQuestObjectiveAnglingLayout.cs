@@ -53,7 +53,7 @@ using WpfLayout.Blazor;
         #nullable disable
         #nullable restore
         #line 8 "C:\Projects\GitHub\PowerGridBlazor\PowerGridBlazor\PgObjects\Components\PgQuestObjectiveAnglingLayout.razor"
-using PgObjects;
+using global::PgObjects;
 
 #line default
 #line hidden

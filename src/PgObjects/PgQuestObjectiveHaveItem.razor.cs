@@ -16,7 +16,7 @@ namespace PgObjects
     using Microsoft.AspNetCore.Components.Web;
     using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
     using WpfLayout.Blazor.Converters;
-    using PgObjects;
+    using global::PgObjects;
     using System.Windows.Commands;
 
     public class PgQuestObjectiveHaveItemLayout0 : LayoutComponentBase, ILayout, IFrameworkElementParent

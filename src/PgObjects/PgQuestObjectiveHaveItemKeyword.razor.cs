@@ -15,7 +15,7 @@ namespace PgObjects
     using Microsoft.AspNetCore.Components.Web;
     using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
     using WpfLayout.Blazor.Converters;
-    using PgObjects;
+    using global::PgObjects;
     using System.Windows.Commands;
 
     public class PgQuestObjectiveHaveItemKeywordLayout1 : LayoutComponentBase, ILayout, IFrameworkElementParent

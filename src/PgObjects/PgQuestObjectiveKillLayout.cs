@@ -16,7 +16,7 @@ namespace PgObjects
     using System.Windows.Shapes;
     using System.Windows.Threading;
     using WpfLayout.Blazor;
-    using static PgObjects.LayoutFragment;
+    using static global::PgObjects.LayoutFragment;
 
 
     /// <summary>

@@ -17,7 +17,7 @@ namespace PgObjects
     using System.Windows.Threading;
     using CustomControls;
     using WpfLayout.Blazor;
-    using static PgObjects.LayoutFragment;
+    using static global::PgObjects.LayoutFragment;
 
 
     /// <summary>

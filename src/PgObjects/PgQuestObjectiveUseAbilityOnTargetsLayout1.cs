@@ -9,7 +9,7 @@ namespace PgObjects
     using System.Windows.Controls;
     using WpfLayout.Blazor;
     using CustomControls;
-    using PgObjects;
+    using global::PgObjects;
 
     /// <summary>
     /// Layout for an objective that asks to use an ability on targets: bullet, description, "(Use",

@@ -14,7 +14,7 @@ namespace PgObjects
     using Blazor;
     using Blazor.Converters;
     using PgCommon;
-    using PgObjects;
+    using global::PgObjects;
 #nullable disable
     using Microsoft.Extensions.DependencyInjection;
 

@@ -18,13 +18,50 @@ namespace PgObjects
     public class PgAttribute : PgObject { }
     public class PgDirectedGoal : PgObject { }
     public class PgEffect : PgObject { }
-    public class PgItem : PgObject { }
-    public class PgLoreBook : PgObject { }
+    public class PgItem : PgObject
+    {
+        public string BestowLoreBook_Key { get; set; }
+        public string BestowTitle_Key { get; set; }
+    }
+    public class PgLoreBook : PgObject
+    {
+        public PgLoreBookInfoCategory Category { get; set; }
+        public List<LoreBookKeyword> KeywordList { get; set; } = new();
+        public string LocationHint { get; set; } = string.Empty;
+        public bool? RawIsClientLocal { get; set; }
+        public string Text { get; set; } = string.Empty;
+        public LoreBookVisibility Visibility { get; set; }
+    }
+
+    public class PgLoreBookInfoCategory
+    {
+        public string Title { get; set; } = string.Empty;
+        public string SubTitle { get; set; } = string.Empty;
+        public string SortTitle { get; set; } = string.Empty;
+    }
+
+    public enum LoreBookKeyword { Internal_None, History, Legend, Guide }
+    public enum LoreBookVisibility { Internal_None, Normal, Hidden }
     public class PgNpc : PgObject { }
-    public class PgPlayerTitle : PgObject { }
+    public class PgPlayerTitle : PgObject
+    {
+        public List<TitleKeyword> KeywordList { get; set; } = new();
+        public string Tooltip { get; set; } = string.Empty;
+    }
+
+    public enum TitleKeyword { Internal_None, Combat, Lore }
     public class PgPower : PgObject { }
     public class PgQuest : PgObject { }
     public class PgRecipe : PgObject { }
     public class PgSkill : PgObject { }
     public class PgStorageVault : PgObject { }
 }
+
+// Namespaces of the game data library that the layouts name in their usings, with nothing used from them.
+namespace PgObjects.Extensions { public static class NamespaceMarker { } }
+namespace PgObjects.SearchResultObjects { public static class NamespaceMarker { } }
+namespace PgReferenceTables { public static class NamespaceMarker { } }
+namespace PgReferenceObjects { public static class NamespaceMarker { } }
+namespace PgUtilities { public static class NamespaceMarker { } }
+namespace PgCommon { public static class NamespaceMarker { } }
+namespace ShareCoreLib.PgObjects { public static class NamespaceMarker { } }

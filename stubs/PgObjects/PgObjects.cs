@@ -67,6 +67,24 @@ namespace PgObjects
 
         public static class TextMaps
         {
+            public static Dictionary<LoreBookKeyword, string> LoreBookKeywordTextMap { get; } = new()
+            {
+                [LoreBookKeyword.History] = "History",
+                [LoreBookKeyword.Legend] = "Legend",
+                [LoreBookKeyword.Guide] = "Guide",
+            };
+
+            public static Dictionary<LoreBookVisibility, string> LoreBookVisibilityTextMap { get; } = new()
+            {
+                [LoreBookVisibility.Normal] = "Normal",
+                [LoreBookVisibility.Hidden] = "Hidden Until Found",
+            };
+
+            public static Dictionary<TitleKeyword, string> TitleKeywordTextMap { get; } = new()
+            {
+                [TitleKeyword.Combat] = "Combat",
+                [TitleKeyword.Lore] = "Lore",
+            };
         }
     }
 }

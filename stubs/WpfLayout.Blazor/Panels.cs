@@ -45,7 +45,7 @@ namespace WpfLayout.Blazor
         [Parameter] public int Row { get; set; }
         [Parameter] public int ColumnSpan { get; set; } = 1;
 
-        protected override string SlotStyle => $"grid-column:{Column + 1} / span {Math.Max(1, ColumnSpan)};grid-row:{Row + 1};";
+        protected override string SlotStyle => $"position:relative;grid-column:{Column + 1} / span {Math.Max(1, ColumnSpan)};grid-row:{Row + 1};";
     }
 
     public class StackPanelContent : PanelSlot { }

@@ -135,3 +135,43 @@ namespace System.Windows.Controls
 
 namespace System.Windows.Controls.Primitives { public static class NamespaceMarker { } }
 namespace System.Windows.Media { public static class NamespaceMarker { } }
+
+// Namespaces of the framework that the layouts name in their usings, with nothing used from them.
+namespace System.Windows.Automation.Peers { public static class NamespaceMarker { } }
+namespace System.Windows.Browser { public static class NamespaceMarker { } }
+namespace System.Windows.Collections { public static class NamespaceMarker { } }
+namespace System.Windows.Commands { public static class NamespaceMarker { } }
+namespace System.Windows.ComponentModel { public static class NamespaceMarker { } }
+namespace System.Windows.Converters { public static class NamespaceMarker { } }
+namespace System.Windows.Ink { public static class NamespaceMarker { } }
+namespace System.Windows.Interactivity { public static class NamespaceMarker { } }
+namespace System.Windows.Interop { public static class NamespaceMarker { } }
+namespace System.Windows.Interoperability { public static class NamespaceMarker { } }
+namespace System.Windows.Media.Animation { public static class NamespaceMarker { } }
+namespace System.Windows.Media.Effects { public static class NamespaceMarker { } }
+namespace System.Windows.Media.TextFormatting { public static class NamespaceMarker { } }
+namespace System.Windows.NetCore { public static class NamespaceMarker { } }
+namespace System.Windows.Shapes { public static class NamespaceMarker { } }
+namespace System.Windows.Threading { public static class NamespaceMarker { } }
+namespace System.Printing { public static class NamespaceMarker { } }
+namespace WpfLayout.Css { public static class NamespaceMarker { } }
+namespace WpfLayout.Input { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.Attributes { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.BindingConverters { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.BindingCore { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.Bindings { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.BindingsGenerated { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.Components { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.Converters { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.DataAccess { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.ExpressionElements { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.Extensions { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.FileBrowserDialog { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.Interpreter { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.RichTextBoxTranslates { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.Service { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.Support { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.Translates { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.TreeViewTranslates { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.UserFunctions { public static class NamespaceMarker { } }
+namespace WpfLayout.Blazor.Xml { public static class NamespaceMarker { } }

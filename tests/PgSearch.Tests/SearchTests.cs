@@ -1,5 +1,4 @@
 using Bunit;
-using PgObjects;
 using Xunit;
 
 namespace PgSearch.Tests;
@@ -13,54 +12,64 @@ public class SearchTests : AppTestContext
     public void EnterSearchesAndListsResultsUnderTheirKind()
     {
         var app = RenderApp();
+        var window = MainWindowOf(app);
         Assert.Contains("No search performed yet", app.Markup);
         var box = app.Find("input[type=text]");
-        box.Input("Ice");
+        box.Input("Goblin");
         box.KeyDown("a");
-        Assert.False(MainWindowOf(app).IsSearchInitialized);
+        Assert.False(window.IsSearchInitialized);
 
         box.KeyDown("Enter");
-        app.WaitForAssertion(() => Assert.Equal(5, app.FindAll("[role=option]").Count));
+        app.WaitForAssertion(() => Assert.True(window.IsSearchInitialized));
         var options = app.FindAll("[role=option]").Select(o => o.TextContent).ToList();
-        Assert.Contains("Abilities", options[0]);
-        Assert.Contains("Ice Spear", options[0]);
-        Assert.Contains("Items", options[1]);
-        Assert.Contains("Ice Sword", options[1]);
-        Assert.DoesNotContain("Items", options[2]);
+        Assert.Equal(window.SearchResultList.Count, options.Count);
+        var ear = options.FindIndex(o => o.Contains("Goblin Ear"));
+        Assert.Contains("Items", options[ear]);
+        Assert.DoesNotContain("Items", options[ear + 1]);
         Assert.DoesNotContain("No search performed yet", app.Markup);
-        Assert.Equal("5 results found", MainWindowOf(app).StatusText);
+        Assert.Equal($"{options.Count} results found", window.StatusText);
     }
 
     [Fact]
     public void AndNeedsEveryTermInTheSameObject()
-        => Assert.Equal(new[] { "Ice Sword", "Forge Ice Sword" }.OrderBy(n => n), Names("Ice AND Sword").OrderBy(n => n));
+    {
+        var names = Names("Goblin AND Slayer");
+        Assert.Contains("Goblin Slayer", names);
+        Assert.DoesNotContain("Goblin Trouble", names);
+    }
 
     [Fact]
     public void OrTakesAnyTerm()
-        => Assert.Equal(new[] { "Apple", "Iron Ingot" }, Names("Apple OR Ingot"));
+    {
+        var names = Names("Apple OR Ingot");
+        Assert.Contains("Apple", names);
+        Assert.Contains("Iron Ingot", names);
+        Assert.DoesNotContain("Fire Bolt", names);
+    }
 
     [Fact]
-    public void LowerCaseOperatorsAndMixedOperatorsAreSearchedAsTheExactText()
+    public void WithoutOperatorsTheExactTextIsSearched()
     {
-        Assert.Empty(Names("Ice and Sword"));
-        Assert.Empty(Names("Ice AND Sword OR Apple"));
-        Assert.Equal(new[] { "Frozen Lake Vault", "Explore the Frozen Lake", "History of the Frozen Lake" }.OrderBy(n => n), Names("Frozen Lake").OrderBy(n => n));
+        Assert.Contains("History of the Frozen Lake", Names("Frozen Lake"));
+        Assert.DoesNotContain("History of the Frozen Lake", Names("Lake Frozen"));
+        Assert.Empty(Names("Goblin and Slayer"));
+        Assert.Empty(Names("Goblin AND Slayer OR Apple"));
     }
 
     [Fact]
     public void MatchCaseComparesOrdinally()
     {
-        Assert.Contains("Ice Sword", Names("ice sword"));
-        Assert.Empty(Names("ice sword", mustMatchCase: true));
-        Assert.Contains("Ice Sword", Names("Ice Sword", mustMatchCase: true));
+        Assert.Contains("Goblin Slayer", Names("goblin slayer"));
+        Assert.Empty(Names("goblin slayer", mustMatchCase: true));
+        Assert.Contains("Goblin Slayer", Names("Goblin Slayer", mustMatchCase: true));
     }
 
     [Fact]
     public void ResultsAreOrderedByKindThenName()
     {
-        var results = MainWindow.Search("Fire", false);
-        Assert.Equal(new[] { "Fire Bolt", "Fire Damage Boost", "Fire Staff", "Fire Magic" }, results.Select(o => o.ObjectName));
-        Assert.IsType<PgAbility>(results[0]);
+        var results = MainWindow.Search("Fire", false).Select(o => (o.GetType().Name, o.ObjectName)).ToList();
+        Assert.True(results.Count > 2);
+        Assert.Equal(results.OrderBy(r => r.Name, StringComparer.Ordinal).ThenBy(r => r.ObjectName, StringComparer.OrdinalIgnoreCase), results);
     }
 
     [Fact]

@@ -1,0 +1,18 @@
+namespace Converters
+{
+    using System;
+    using System.Collections;
+    using System.Globalization;
+
+    /// <summary>The object of a key in the object table that the parameter names; null when it is not there.</summary>
+    public class KeyToObjectConverter : OneWayConverter
+    {
+        public static object Find(object key, object table)
+        {
+            var objects = typeof(global::PgObjects.PgObjects).GetProperty(table as string ?? string.Empty)?.GetValue(null) as IDictionary;
+            return key is string text && objects != null && objects.Contains(text) ? objects[text] : null;
+        }
+
+        public override object Convert(object value, Type targetType, object parameter, CultureInfo culture) => Find(value, parameter);
+    }
+}
