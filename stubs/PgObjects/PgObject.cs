@@ -1,7 +1,7 @@
 // Stand-in for the PgObjects game data library: the base of every object that a search can find.
 namespace PgObjects
 {
-    public abstract class PgObject
+    public abstract partial class PgObject
     {
         /// <summary>Key of the object in its table, unique among all tables.</summary>
         public string Key { get; set; } = string.Empty;
@@ -14,16 +14,18 @@ namespace PgObjects
         public override string ToString() => ObjectName;
     }
 
-    public class PgAbility : PgObject { }
-    public class PgAttribute : PgObject { }
-    public class PgDirectedGoal : PgObject { }
-    public class PgEffect : PgObject { }
-    public class PgItem : PgObject
+    public partial class PgAbility : PgObject { }
+    public partial class PgAttribute : PgObject { }
+    public partial class PgDirectedGoal : PgObject { }
+    public partial class PgEffect : PgObject { }
+    public partial class PgItem : PgObject
     {
         public string BestowLoreBook_Key { get; set; }
         public string BestowTitle_Key { get; set; }
+        /// <summary>The item's keywords, each with its values.</summary>
+        public Dictionary<ItemKeyword, List<float>> KeywordTable { get; set; } = new();
     }
-    public class PgLoreBook : PgObject
+    public partial class PgLoreBook : PgObject
     {
         public PgLoreBookInfoCategory Category { get; set; }
         public List<LoreBookKeyword> KeywordList { get; set; } = new();
@@ -42,19 +44,19 @@ namespace PgObjects
 
     public enum LoreBookKeyword { Internal_None, History, Legend, Guide }
     public enum LoreBookVisibility { Internal_None, Normal, Hidden }
-    public class PgNpc : PgObject { }
-    public class PgPlayerTitle : PgObject
+    public partial class PgNpc : PgObject { }
+    public partial class PgPlayerTitle : PgObject
     {
         public List<TitleKeyword> KeywordList { get; set; } = new();
         public string Tooltip { get; set; } = string.Empty;
     }
 
     public enum TitleKeyword { Internal_None, Combat, Lore }
-    public class PgPower : PgObject { }
-    public class PgQuest : PgObject { }
-    public class PgRecipe : PgObject { }
-    public class PgSkill : PgObject { }
-    public class PgStorageVault : PgObject { }
+    public partial class PgPower : PgObject { }
+    public partial class PgQuest : PgObject { }
+    public partial class PgRecipe : PgObject { }
+    public partial class PgSkill : PgObject { }
+    public partial class PgStorageVault : PgObject { }
 }
 
 // Namespaces of the game data library that the layouts name in their usings, with nothing used from them.

@@ -3,7 +3,7 @@ using System.Collections;
 
 namespace PgObjects
 {
-    public static class PgObjects
+    public static partial class PgObjects
     {
         public static Dictionary<string, PgAbility> AbilityObjects { get; } = new();
         public static Dictionary<string, PgAttribute> AttributeObjects { get; } = new();
@@ -65,7 +65,7 @@ namespace PgObjects
             }
         }
 
-        public static class TextMaps
+        public static partial class TextMaps
         {
             public static Dictionary<LoreBookKeyword, string> LoreBookKeywordTextMap { get; } = new()
             {
