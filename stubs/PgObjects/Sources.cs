@@ -5,7 +5,6 @@ namespace PgObjects
     public class PgNpcLocation
     {
         public string Npc_Key { get; set; }
-        public MapAreaName Area { get; set; }
         public string NpcName { get; set; } = string.Empty;
 
         public override string ToString() => NpcName;
