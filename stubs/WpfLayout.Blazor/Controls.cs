@@ -184,14 +184,37 @@ namespace System.Windows.Controls
         }
     }
 
+    /// <summary>Dragged sideways, it sets the width of the grid column before its own.</summary>
     public class GridSplitter : FrameworkElement
     {
+        private double? dragStartX, columnStartWidth;
+
         [Parameter] public Orientation Orientation { get; set; }
+        [CascadingParameter] public GridContent Cell { get; set; }
+
+        private void Drag(MouseEventArgs e)
+        {
+            if (dragStartX is double start && columnStartWidth is double width && Cell?.Grid != null && Cell.Column > 0)
+            {
+                Cell.Grid.ColumnPixels[Cell.Column - 1] = Math.Max(0, width + e.ClientX - start);
+                Cell.Grid.Refresh();
+            }
+        }
 
         protected override void Render(RenderTreeBuilder builder, string style)
         {
             Open(builder, "div", (Orientation == Orientation.Vertical ? "cursor:col-resize;" : "cursor:row-resize;") + "flex:1 1 auto;" + style);
+            // The grid starts at the left of the page, so the column before the splitter ends where the splitter starts.
+            builder.AddAttribute(1, "onmousedown", EventCallback.Factory.Create<MouseEventArgs>(this, e => (dragStartX, columnStartWidth) = (e.ClientX, e.ClientX - e.OffsetX)));
             builder.CloseElement();
+            if (dragStartX != null)
+            {
+                builder.OpenElement(2, "div");
+                builder.AddAttribute(3, "style", "position:fixed;left:0;top:0;width:100%;height:100%;z-index:100;cursor:col-resize;pointer-events:auto;");
+                builder.AddAttribute(4, "onmousemove", EventCallback.Factory.Create<MouseEventArgs>(this, Drag));
+                builder.AddAttribute(5, "onmouseup", EventCallback.Factory.Create(this, () => dragStartX = null));
+                builder.CloseElement();
+            }
         }
     }
 

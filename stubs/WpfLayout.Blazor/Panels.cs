@@ -46,6 +46,18 @@ namespace WpfLayout.Blazor
         [Parameter] public int ColumnSpan { get; set; } = 1;
 
         protected override string SlotStyle => $"position:relative;grid-column:{Column + 1} / span {Math.Max(1, ColumnSpan)};grid-row:{Row + 1};";
+
+        /// <summary>The cell's grid and column reach a splitter inside it.</summary>
+        protected override void Render(RenderTreeBuilder builder, string style)
+        {
+            builder.OpenComponent<CascadingValue<GridContent>>(0);
+            builder.AddAttribute(1, "Value", this);
+            builder.AddAttribute(2, "IsFixed", true);
+            builder.AddAttribute(3, "ChildContent", (RenderFragment)(cell => base.Render(cell, style)));
+            builder.CloseComponent();
+        }
+
+        [CascadingParameter] public GridBase Grid { get; set; }
     }
 
     public class StackPanelContent : PanelSlot { }
@@ -87,6 +99,8 @@ namespace WpfLayout.Blazor
     {
         internal readonly List<ColumnDefinition> Columns = new();
         internal readonly List<RowDefinition> Rows = new();
+        /// <summary>Widths in pixels that a splitter gave to columns, by index.</summary>
+        internal readonly Dictionary<int, double> ColumnPixels = new();
 
         [Parameter] public RenderFragment Content { get; set; }
         [Parameter] public RenderFragment ColumnDefinitions { get; set; }
@@ -103,11 +117,12 @@ namespace WpfLayout.Blazor
             {
                 definitions.AddContent(4, ColumnDefinitions);
                 definitions.AddContent(5, RowDefinitions);
+                var columns = Columns.Count == 0 ? "1fr" : string.Join(" ", Columns.Select((c, i) =>
+                    Track(ColumnPixels.TryGetValue(i, out var pixels) ? pixels.ToString(CultureInfo.InvariantCulture) : c.Width, c.MinWidth)));
+                var rows = Rows.Count == 0 ? "1fr" : string.Join(" ", Rows.Select(r => Track(r.Height, double.NaN)));
+                RenderDiv(definitions, $"display:grid;grid-template-columns:{columns};grid-template-rows:{rows};" + style, Content);
             }));
             builder.CloseComponent();
-            var columns = Columns.Count == 0 ? "1fr" : string.Join(" ", Columns.Select(c => Track(c.Width, c.MinWidth)));
-            var rows = Rows.Count == 0 ? "1fr" : string.Join(" ", Rows.Select(r => Track(r.Height, double.NaN)));
-            RenderDiv(builder, $"display:grid;grid-template-columns:{columns};grid-template-rows:{rows};" + style, Content);
         }
 
         /// <summary>"Auto", "*", "3*" or a number of pixels.</summary>
