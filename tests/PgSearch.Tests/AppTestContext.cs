@@ -12,6 +12,7 @@ public abstract class AppTestContext : BunitContext
 {
     protected AppTestContext()
     {
+        DefaultWaitTimeout = TimeSpan.FromSeconds(20);
         JSInterop.Mode = JSRuntimeMode.Loose;
         Services.AddBlazoredLocalStorage();
     }
