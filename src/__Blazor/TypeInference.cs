@@ -18,3 +18,5 @@ namespace __Blazor
 }
 
 namespace __Blazor.PgObjects.PgPlayerTitleLayout { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgNullObjectLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgNullObjectLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
