@@ -1,0 +1,19 @@
+// TypeInference helpers of the skill family's layouts (see TypeInference.cs).
+namespace __Blazor.PgObjects.PgSkillAdvancementNotesLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgSkillAdvancementNotesLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgSkillAdvancementRewardAbilityLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgSkillAdvancementRewardAbilityLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgSkillAdvancementRewardAdvancementLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgSkillAdvancementRewardAdvancementLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgSkillAdvancementRewardBonusLevelLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgSkillAdvancementRewardBonusLevelLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgSkillAdvancementRewardRecipeLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgSkillAdvancementRewardRecipeLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgSearch.EmptyCellTemplateLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgSearch.EmptyCellTemplateLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgSearch.LevelCellTemplateLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgSearch.LevelCellTemplateLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgSearch.RecipeItemTemplateLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgSearch.RecipeItemTemplateLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgSearch.SkillKeyTemplateLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgSearch.SkillKeyTemplateLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
