@@ -72,7 +72,7 @@ namespace PgObjects
     {
       // Cascading this instance lets the descendant elements find their owning layout and report
       // back through AddChild and NotifyChildLoaded.
-      __builder.OpenComponent<WpfLayout.Blazor.CascadingValue<PgAbilityRequirementHasHandsLayout1>>(0);
+      __builder.OpenComponent<Microsoft.AspNetCore.Components.CascadingValue<PgAbilityRequirementHasHandsLayout1>>(0);
       __builder.AddAttribute(1, "Value", this);
       __builder.AddAttribute(2, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
         // The body is rendered ahead of the label, so any page content appears before it.

@@ -88,7 +88,7 @@ namespace PgObjects
     {
       // Cascading this instance lets the descendant elements find their owning layout and report
       // back through AddChild and NotifyChildLoaded.
-      __builder.OpenComponent<WpfLayout.Blazor.CascadingValue<PgAbilityRequirementInteractionFlagSetLayout1>>(0);
+      __builder.OpenComponent<Microsoft.AspNetCore.Components.CascadingValue<PgAbilityRequirementInteractionFlagSetLayout1>>(0);
       __builder.AddAttribute(1, "Value", this);
       __builder.AddAttribute(2, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
         __builder2.AddContent(3, Body);

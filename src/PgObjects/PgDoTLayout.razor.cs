@@ -11,7 +11,6 @@ using ColumnDefinition = WpfLayout.Blazor.ColumnDefinition;
 using RowDefinition = WpfLayout.Blazor.RowDefinition;
 using TextAlignment = WpfLayout.Blazor.TextAlignment;
 using Orientation = WpfLayout.Blazor.Orientation;
-using PgObjects.Converters;
 
 
 namespace PgObjects;

@@ -1,0 +1,22 @@
+// The TypeInference helpers that the ability requirement layouts call and that no file of the project holds.
+namespace __Blazor.PgObjects.PgAbilityRequirementDisallowedItemKeywordLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementDisallowedItemKeywordLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementDruidEventStateLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementDruidEventStateLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementEffectKeywordUnsetLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementEffectKeywordUnsetLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementEquippedItemKeywordLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementEquippedItemKeywordLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementHasEffectKeywordLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementHasEffectKeywordLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementHasHandsLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementIsNotGuestLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementIsNotGuestLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementIsNotInCombatLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementIsNotInCombatLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementIsVegetarianLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementIsVegetarianLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementIsVolunteerGuideLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementIsVolunteerGuideLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementNotInHotspotLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgAbilityRequirementNotInHotspotLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
