@@ -10,6 +10,9 @@ namespace Converters
         public static object Find(object key, object table)
         {
             var objects = typeof(global::PgObjects.PgObjects).GetProperty(table as string ?? string.Empty)?.GetValue(null) as IDictionary;
+            // Where a list holds the objects themselves (barter cells), the object stands for its key.
+            if (key is global::PgObjects.PgObject item)
+                key = item.Key;
             return key is string text && objects != null && objects.Contains(text) ? objects[text] : null;
         }
 

@@ -10,7 +10,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using CustomControls;
 using PgObjects;
 using WpfLayout.Blazor;
-using static PgObjects.Converters;
 
 using HorizontalAlignment = WpfLayout.Blazor.HorizontalAlignment;
 using VerticalAlignment = WpfLayout.Blazor.VerticalAlignment;

@@ -88,7 +88,7 @@ namespace PgObjects
         {
             // Cascades this layout to nested elements so they can find it as their parent. Keep
             // the sequence numbers stable, because they drive render diffing.
-            __Blazor.PgObjects.PgNpcPreferenceLayout1.TypeInference.CreateCascadingValue_0<PgObjects.PgNpcPreferenceLayout1>(__builder, 0, 1,
+            __Blazor.PgObjects.PgNpcPreferenceLayout1.TypeInference.CreateCascadingValue_0<global::PgObjects.PgNpcPreferenceLayout1>(__builder, 0, 1,
             this, 2,
             (__builder2) => {
                 // Body content renders before the grid.

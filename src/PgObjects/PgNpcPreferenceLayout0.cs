@@ -94,7 +94,7 @@ namespace PgObjects
             // The layout passes itself down as a cascading value so nested elements can reach it
             // as their parent. The sequence numbers in this method must stay constant per position
             // because the renderer uses them to diff re-renders.
-            __Blazor.PgObjects.PgNpcPreferenceLayout0.TypeInference.CreateCascadingValue_0<PgObjects.PgNpcPreferenceLayout0>(__builder, 0, 1, 
+            __Blazor.PgObjects.PgNpcPreferenceLayout0.TypeInference.CreateCascadingValue_0<global::PgObjects.PgNpcPreferenceLayout0>(__builder, 0, 1, 
             this, 2, 
             (__builder2) => {
                 // The layout body is rendered ahead of the grid, so the grid always comes after

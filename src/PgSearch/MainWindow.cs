@@ -8,7 +8,9 @@ namespace PgSearch
     using System.Runtime.CompilerServices;
     using System.Threading.Tasks;
     using Blazored.LocalStorage;
+    using Converters;
     using Microsoft.AspNetCore.Components.Web;
+    using Microsoft.JSInterop;
     using PgObjects;
     using WpfLayout.Blazor;
 
@@ -22,16 +24,21 @@ namespace PgSearch
         private const string SettingsKey = "Settings";
 
         private readonly ILocalStorageService LocalStorage;
+        private readonly IJSRuntime JSRuntime;
         private readonly List<PgObject> History = new();
         private int HistoryIndex = -1;
         private Settings Settings = new();
 
-        public MainWindow(ILocalStorageService localStorage)
+        public MainWindow(ILocalStorageService localStorage, IJSRuntime jsRuntime)
         {
             LocalStorage = localStorage;
+            JSRuntime = jsRuntime;
             NavigateLinkCommand = new RelayCommand(parameter => Navigate(parameter as PgObject));
             BackwardCommand = new RelayCommand(_ => MoveInHistory(-1));
             ForwardCommand = new RelayCommand(_ => MoveInHistory(+1));
+            SortByNameCommand = new RelayCommand(_ => SortPreferences(NpcPreferenceToItemListConverter.SortColumn.Name));
+            SortByValueCommand = new RelayCommand(_ => SortPreferences(NpcPreferenceToItemListConverter.SortColumn.Value));
+            ExternalLinkCommand = new RelayCommand(parameter => OpenExternalLink(parameter as string));
             StatusText = $"{AllObjects.Count()} objects loaded";
         }
 
@@ -235,6 +242,24 @@ namespace PgSearch
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SearchResultSelectedIndex)));
             IsBackwardEnabled = HistoryIndex > 0;
             IsForwardEnabled = HistoryIndex < History.Count - 1;
+        }
+        #endregion
+
+        #region NPC page
+        public RelayCommand SortByNameCommand { get; }
+        public RelayCommand SortByValueCommand { get; }
+
+        /// <summary>Opens an address, such as an NPC's wiki page, in a new tab.</summary>
+        public RelayCommand ExternalLinkCommand { get; }
+
+        /// <summary>The rows of NPC preferences are sorted by the converter that lists them.</summary>
+        private static void SortPreferences(NpcPreferenceToItemListConverter.SortColumn column)
+            => (BindingTree.FindResource("convNpcPreferenceToItemList") as NpcPreferenceToItemListConverter)?.SortBy(column);
+
+        private void OpenExternalLink(string address)
+        {
+            if (!string.IsNullOrEmpty(address))
+                _ = JSRuntime.InvokeVoidAsync("open", address, "_blank").AsTask();
         }
         #endregion
 

@@ -10,7 +10,7 @@ namespace PgObjects
         public override string ToString() => NpcName;
     }
 
-    public abstract class PgSource
+    public abstract partial class PgSource
     {
     }
 
