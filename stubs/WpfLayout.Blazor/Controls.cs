@@ -408,6 +408,8 @@ namespace CustomControls
         {
             Open(builder, "span", "position:relative;display:inline-block;" + style);
             builder.OpenElement(1, "button");
+            // Above what overlaps it in a shared grid cell, as the NPC preferences' text does.
+            builder.AddAttribute(9, "style", "position:relative;z-index:1;");
             builder.AddAttribute(2, "onclick", EventCallback.Factory.Create(this, () => isOpen = !isOpen));
             builder.AddContent(3, HeaderBinding != null ? EvaluateText(HeaderBinding) : Header);
             builder.AddContent(4, isOpen ? " \u25B4" : " \u25BE");
