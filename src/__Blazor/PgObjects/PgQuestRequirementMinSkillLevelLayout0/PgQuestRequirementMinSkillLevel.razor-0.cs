@@ -24,7 +24,7 @@ namespace __Blazor.PgObjects.PgQuestRequirementMinSkillLevelLayout0
     /// DynamicallyAccessedMembers attribute keeps the public properties of TValue from being
     /// trimmed away.
     /// </summary>
-    public static void CreateCascadingValue_0<[global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMembers(global::Microsoft.AspNetCore.Components.DynamicallyAccessedMemberTypes.PublicProperties)] TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Object __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
+    public static void CreateCascadingValue_0<[global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMembers(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties)] TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Object __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
     {
     __builder.OpenComponent<global::Microsoft.AspNetCore.Components.CascadingValue<global::PgObjects.PgQuestRequirementMinSkillLevelLayout0>>(seq);
     __builder.AddAttribute(__seq0, "Value", __arg0);
@@ -114,7 +114,7 @@ namespace PgObjects
     {
 // The layout cascades itself as the value, so nested elements can reach this instance (Parent,
 // DataContext) without it being passed explicitly.
-__global::__Blazor.PgObjects.PgQuestRequirementMinSkillLevelLayout0.TypeInference.CreateCascadingValue_0<PgQuestRequirementMinSkillLevelLayout0>(__builder, 0, 1, this, 2, (global::Microsoft.AspNetCore.Components.RenderFragment)((global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder2) => {
+global::__Blazor.PgObjects.PgQuestRequirementMinSkillLevelLayout0.TypeInference.CreateCascadingValue_0<PgQuestRequirementMinSkillLevelLayout0>(__builder, 0, 1, this, 2, (global::Microsoft.AspNetCore.Components.RenderFragment)((global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder2) => {
 // Body is emitted ahead of the panel, so any page content is rendered above the requirement text.
 __builder2.AddContent(3, Body);
 __builder2.AddMarkupContent(4, "\r\n\r\n");
@@ -197,7 +197,7 @@ namespace __Blazor.PgObjects.PgQuestRequirementMinSkillLevelLayout1
   [global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdateAttribute]
   internal static class TypeInference
   {
-    public static void CreateCascadingValue_0<[global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMembers(global::Microsoft.AspNetCore.Components.DynamicallyAccessedMemberTypes.PublicProperties)] TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Object __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
+    public static void CreateCascadingValue_0<[global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMembers(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties)] TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Object __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
     {
     __builder.OpenComponent<global::Microsoft.AspNetCore.Components.CascadingValue<global::PgObjects.PgQuestRequirementMinSkillLevelLayout1>>(seq);
     __builder.AddAttribute(__seq0, "Value", __arg0);
@@ -347,7 +347,7 @@ namespace __Blazor.PgObjects.PgQuestRequirementOrLayout0
   [global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdateAttribute]
   internal static class TypeInference
   {
-    public static void CreateCascadingValue_0<[global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMembers(global::Microsoft.AspNetCore.Components.DynamicallyAccessedMemberTypes.PublicProperties)] TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Object __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
+    public static void CreateCascadingValue_0<[global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMembers(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties)] TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Object __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
     {
     __builder.OpenComponent<global::Microsoft.AspNetCore.Components.CascadingValue<global::PgObjects.PgQuestRequirementOrLayout0>>(seq);
     __builder.AddAttribute(__seq0, "Value", __arg0);
@@ -453,7 +453,7 @@ namespace __Blazor.PgObjects.PgQuestRequirementOrLayout1
   [global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdateAttribute]
   internal static class TypeInference
   {
-    public static void CreateCascadingValue_0<[global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMembers(global::Microsoft.AspNetCore.Components.DynamicallyAccessedMemberTypes.PublicProperties)] TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Object __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
+    public static void CreateCascadingValue_0<[global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMembers(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties)] TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Object __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
     {
     __builder.OpenComponent<global::Microsoft.AspNetCore.Components.CascadingValue<global::PgObjects.PgQuestRequirementOrLayout1>>(seq);
     __builder.AddAttribute(__seq0, "Value", __arg0);
@@ -555,7 +555,7 @@ namespace __Blazor.PgObjects.PgQuestRequirementQuestCompletedLayout0
   [global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdateAttribute]
   internal static class TypeInference
   {
-    public static void CreateCascadingValue_0<[global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMembers(global::Microsoft.AspNetCore.Components.DynamicallyAccessedMemberTypes.PublicProperties)] TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Object __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
+    public static void CreateCascadingValue_0<[global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMembers(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties)] TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Object __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
     {
     __builder.OpenComponent<global::Microsoft.AspNetCore.Components.CascadingValue<global::PgObjects.PgQuestRequirementQuestCompletedLayout0>>(seq);
     __builder.AddAttribute(__seq0, "Value", __arg0);
@@ -657,7 +657,7 @@ namespace __Blazor.PgObjects.PgQuestRequirementQuestCompletedLayout1
   [global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdateAttribute]
   internal static class TypeInference
   {
-    public static void CreateCascadingValue_0<[global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMembers(global::Microsoft.AspNetCore.Components.DynamicallyAccessedMemberTypes.PublicProperties)] TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Object __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
+    public static void CreateCascadingValue_0<[global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMembers(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties)] TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Object __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
     {
     __builder.OpenComponent<global::Microsoft.AspNetCore.Components.CascadingValue<global::PgObjects.PgQuestRequirementQuestCompletedLayout1>>(seq);
     __builder.AddAttribute(__seq0, "Value", __arg0);
@@ -758,7 +758,7 @@ namespace __Blazor.PgObjects.PgQuestRequirementQuestCompletedRecentlyLayout0
   [global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdateAttribute]
   internal static class TypeInference
   {
-    public static void CreateCascadingValue_0<[global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMembers(global::Microsoft.AspNetCore.Components.DynamicallyAccessedMemberTypes.PublicProperties)] TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Object __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
+    public static void CreateCascadingValue_0<[global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMembers(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.PublicProperties)] TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Object __arg0, int __seq1, global::Microsoft.AspNetCore.Components.RenderFragment __arg1)
     {
     __builder.OpenComponent<global::Microsoft.AspNetCore.Components.CascadingValue<global::PgObjects.PgQuestRequirementQuestCompletedRecentlyLayout0>>(seq);
     __builder.AddAttribute(__seq0, "Value", __arg0);

@@ -1,0 +1,20 @@
+// The TypeInference helpers that the quest layouts call and that no file of the project holds.
+namespace __Blazor.PgObjects.PgQuestPreGiveEffectClearInteractionFlagLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestPreGiveEffectClearInteractionFlagLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRequirementHasEffectKeywordLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRequirementHasEffectKeywordLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRequirementInteractionFlagSetLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRequirementInteractionFlagSetLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRequirementInteractionFlagUnsetLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRequirementInteractionFlagUnsetLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRequirementIsLongtimeAnimalLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRequirementIsLongtimeAnimalLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRewardGuildXpLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRewardInteractionFlagLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRewardInteractionFlagLayout1 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRewardItemLayout { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRewardItemLayout0 { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRewardLoreBookLayout { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRewardNamedLootProfileLayout { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRewardPlayerTitleLayout { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
+namespace __Blazor.PgObjects.PgQuestRewardRecipeLayout { public class TypeInference : global::__Blazor.CascadingValueTypeInference { } }
