@@ -1,5 +1,6 @@
 namespace PgObjects
 {
+	using Microsoft.AspNetCore.Components;
 	using System.Windows;
 	using System.Windows.Controls;
 	using WpfLayout.Blazor;

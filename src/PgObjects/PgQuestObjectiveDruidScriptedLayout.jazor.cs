@@ -81,7 +81,7 @@ namespace PgObjects
         {
             // The layout cascades itself so that the nested elements can find it and register with
             // it as their parent.
-            builder.OpenComponent<WpfLayout.Blazor.CascadingValue<PgQuestObjectiveDruidScriptedLayout0>>(0);
+            builder.OpenComponent<CascadingValue<PgQuestObjectiveDruidScriptedLayout0>>(0);
             builder.AddAttribute(1, "Value", this);
             builder.AddAttribute(2, "ChildContent", (RenderFragment)(layout => {
                 // The page body renders ahead of the objective panel.

@@ -4,7 +4,6 @@ using System.Windows;
 using PgObjects;
 using static PgObjects.PgObjects;
 using System.IO;
-using Windows.UI.ViewManagement;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 

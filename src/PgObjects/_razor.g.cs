@@ -10,9 +10,6 @@ namespace PgObjects
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Controls.Primitives;
-    using Windows;
-    using Blazor;
-    using Blazor.Converters;
     using PgCommon;
     using global::PgObjects;
 #nullable disable

@@ -14,7 +14,6 @@ using PgObjects;
 using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Data;
-using PgSearch.BattleMaps;
 using WpfLayout.Blazor.RichTextBoxTranslates;
 using WpfLayout.Blazor.TreeViewTranslates;
 

@@ -1,4 +1,4 @@
-// Stand-in for the PgObjects game data library: quests, with their requirements, rewards and pre-give effects.
+// Stand-in for the PgObjects game data library: quests, with their requirements, objectives, rewards and pre-give effects.
 namespace PgObjects
 {
     public partial class PgQuest
@@ -34,7 +34,144 @@ namespace PgObjects
         public string WorkOrderSkill_Key { get; set; }
     }
 
-    public abstract class PgQuestObjective { }
+    public abstract class PgQuestObjective
+    {
+        public string Description { get; set; } = string.Empty;
+        public int Number => RawNumber ?? 1;
+        public int? RawNumber { get; set; }
+    }
+    public class PgQuestObjectiveAngling : PgQuestObjective
+    {
+        public AllowedFishingZone AllowedFishingZone { get; set; }
+        public FishConfig FishConfig { get; set; }
+        public string Item_Key { get; set; }
+    }
+    public class PgQuestObjectiveBeAttacked : PgQuestObjective { public string AnatomySkill_Key { get; set; } }
+    public class PgQuestObjectiveBury : PgQuestObjective { public string AnatomySkill_Key { get; set; } }
+    public class PgQuestObjectiveCollectItem : PgQuestObjective
+    {
+        public string Item_Key { get; set; }
+        public List<PgQuestObjectiveRequirement> QuestObjectiveRequirementList { get; set; } = new();
+    }
+    public class PgQuestObjectiveCollectItemKeyword : PgQuestObjective { public ItemKeyword Keyword { get; set; } }
+    public class PgQuestObjectiveCompleteQuest : PgQuestObjective
+    {
+        public bool MustCompleteEarlierObjectivesFirst { get; set; }
+        public string TargetQuest_Key { get; set; }
+    }
+    public class PgQuestObjectiveDeliver : PgQuestObjective
+    {
+        public PgNpcLocation DeliverNpc { get; set; }
+        public string Item_Key { get; set; }
+        public int NumToDeliver => RawNumToDeliver ?? 1;
+        public int? RawNumToDeliver { get; set; }
+    }
+    public class PgQuestObjectiveDruidKill : PgQuestObjective { }
+    public class PgQuestObjectiveDruidScripted : PgQuestObjective { }
+    public class PgQuestObjectiveGiveGift : PgQuestObjective
+    {
+        public int MaxFavorReceived => RawMaxFavorReceived ?? 0;
+        public int MinFavorReceived => RawMinFavorReceived ?? 0;
+        public int? RawMaxFavorReceived { get; set; }
+        public int? RawMinFavorReceived { get; set; }
+    }
+    public class PgQuestObjectiveGuildGiveItem : PgQuestObjective
+    {
+        public PgNpcLocation DeliverNpc { get; set; }
+        public string Item_Key { get; set; }
+    }
+    public class PgQuestObjectiveGuildGiveItemKeyword : PgQuestObjective
+    {
+        public PgNpcLocation DeliverNpc { get; set; }
+        public ItemKeyword Keyword { get; set; }
+    }
+    public class PgQuestObjectiveGuildKill : PgQuestObjective { }
+    public class PgQuestObjectiveHarvestItem : PgQuestObjective
+    {
+        public string Item_Key { get; set; }
+        public List<PgQuestObjectiveRequirement> QuestObjectiveRequirementList { get; set; } = new();
+    }
+    public class PgQuestObjectiveHarvestItemKeyword : PgQuestObjective
+    {
+        public ItemKeyword Keyword { get; set; }
+        public List<PgQuestObjectiveRequirement> QuestObjectiveRequirementList { get; set; } = new();
+    }
+    public class PgQuestObjectiveHaveItem : PgQuestObjective { public string Item_Key { get; set; } }
+    public class PgQuestObjectiveHaveItemKeyword : PgQuestObjective { public ItemKeyword Keyword { get; set; } }
+    public class PgQuestObjectiveInteractionFlag : PgQuestObjective { public InteractionFlag InteractionFlag { get; set; } }
+    public class PgQuestObjectiveKill : PgQuestObjective { public List<PgQuestObjectiveRequirement> QuestObjectiveRequirementList { get; set; } = new(); }
+    public class PgQuestObjectiveKillElite : PgQuestObjective { }
+    public class PgQuestObjectiveLootItem : PgQuestObjective { public string Item_Key { get; set; } }
+    public class PgQuestObjectiveLootItemKeyword : PgQuestObjective { public ItemKeyword Keyword { get; set; } }
+    public class PgQuestObjectiveMeetRequirements : PgQuestObjective { public PgQuestRequirement QuestRequirement { get; set; } }
+    public class PgQuestObjectiveMultipleInteractionFlags : PgQuestObjective { public List<InteractionFlag> InteractionFlagList { get; set; } = new(); }
+    public class PgQuestObjectiveSayInChat : PgQuestObjective { }
+    public class PgQuestObjectiveScriptAtomicInt : PgQuestObjective { }
+    public class PgQuestObjectiveScripted : PgQuestObjective
+    {
+        public bool MustCompleteEarlierObjectivesFirst { get; set; }
+        public PgQuestObjectiveRequirement QuestObjectiveRequirement { get; set; }
+    }
+    public class PgQuestObjectiveScriptedReceiveItem : PgQuestObjective
+    {
+        public PgNpcLocation DeliverNpc { get; set; }
+        public string Item_Key { get; set; }
+    }
+    public class PgQuestObjectiveSpecial : PgQuestObjective
+    {
+        public string AnatomySkill_Key { get; set; }
+        public int MaxAmount => RawMaxAmount ?? 0;
+        public PgQuestObjectiveRequirement QuestObjectiveRequirement { get; set; }
+        public int? RawMaxAmount { get; set; }
+    }
+    public class PgQuestObjectiveTipPlayer : PgQuestObjective { public int MinAmount { get; set; } }
+    public class PgQuestObjectiveUniqueSpecial : PgQuestObjective { }
+    public class PgQuestObjectiveUseAbility : PgQuestObjective { public AbilityKeyword Keyword { get; set; } }
+    public class PgQuestObjectiveUseAbilityOnTargets : PgQuestObjective
+    {
+        public AbilityKeyword Keyword { get; set; }
+        public PgQuestObjectiveRequirement QuestObjectiveRequirement { get; set; }
+    }
+    public class PgQuestObjectiveUseItem : PgQuestObjective
+    {
+        public string Item_Key { get; set; }
+        public PgQuestObjectiveRequirement QuestObjectiveRequirement { get; set; }
+    }
+    public class PgQuestObjectiveUseItemKeyword : PgQuestObjective
+    {
+        public ItemKeyword Keyword { get; set; }
+        public PgQuestObjectiveRequirement QuestObjectiveRequirement { get; set; }
+    }
+    public class PgQuestObjectiveUseRecipe : PgQuestObjective
+    {
+        public ItemKeyword ResultItemKeyword { get; set; }
+        public string Skill_Key { get; set; }
+        /// <summary>The keyword of the recipes to use; the older layout names it TargetKeyword.</summary>
+        public RecipeKeyword Target { get; set; }
+        public RecipeKeyword TargetKeyword => Target;
+        public string Target_Key { get; set; }
+    }
+
+    public abstract class PgQuestObjectiveRequirement { }
+    public class PgQuestObjectiveRequirementActiveCombatSkill : PgQuestObjectiveRequirement { public string Skill_Key { get; set; } }
+    public class PgQuestObjectiveRequirementAppearance : PgQuestObjectiveRequirement { public Appearance Appearance { get; set; } }
+    public class PgQuestObjectiveRequirementAreaEventOff : PgQuestObjectiveRequirement { public MapAreaName AreaName { get; set; } }
+    public class PgQuestObjectiveRequirementEntityPhysicalState : PgQuestObjectiveRequirement { public AllowedState AllowedState { get; set; } }
+    public class PgQuestObjectiveRequirementEquipmentSlotEmpty : PgQuestObjectiveRequirement { public ItemSlot Slot { get; set; } }
+    public class PgQuestObjectiveRequirementHangOutCompleted : PgQuestObjectiveRequirement { public HangOut HangOut { get; set; } }
+    public class PgQuestObjectiveRequirementHasEffectKeyword : PgQuestObjectiveRequirement { public EffectKeyword Keyword { get; set; } }
+    public class PgQuestObjectiveRequirementPetCount : PgQuestObjectiveRequirement
+    {
+        public int MaxCount { get; set; }
+        public int MinCount { get; set; }
+        public RecipeKeyword PetTypeTag { get; set; }
+    }
+    public class PgQuestObjectiveRequirementTimeOfDay : PgQuestObjectiveRequirement
+    {
+        public int MaxHour { get; set; }
+        public int MinHour { get; set; }
+    }
+    public class PgQuestObjectiveRequirementUseAbility : PgQuestObjectiveRequirement { public AbilityKeyword Keyword { get; set; } }
 
     public abstract class PgQuestRequirement { }
     public class PgQuestRequirementAllowedRace : PgQuestRequirement { public Race Race { get; set; } }
@@ -138,6 +275,9 @@ namespace PgObjects
     public enum QuestGroup { Internal_None, Smithing, Hunting }
     public enum NamedLootProfile { Internal_None, GoblinHoard, FrozenChest }
     public enum HangOut { Internal_None, FishingWithJoe, TeaWithMarna }
+    public enum AllowedFishingZone { Internal_None, Lake, Sea }
+    public enum FishConfig { Internal_None, SmallFish, BigFish }
+    public enum AllowedState { Internal_None, Standing, Swimming, Flying }
 
     public static partial class PgObjects
     {
@@ -173,6 +313,25 @@ namespace PgObjects
             {
                 [HangOut.FishingWithJoe] = "Fishing with Joe",
                 [HangOut.TeaWithMarna] = "Tea with Marna",
+            };
+
+            public static Dictionary<AllowedFishingZone, string> AllowedFishingZoneTextMap { get; } = new()
+            {
+                [AllowedFishingZone.Lake] = "Lake",
+                [AllowedFishingZone.Sea] = "Sea",
+            };
+
+            public static Dictionary<FishConfig, string> FishConfigTextMap { get; } = new()
+            {
+                [FishConfig.SmallFish] = "Small Fish",
+                [FishConfig.BigFish] = "Big Fish",
+            };
+
+            public static Dictionary<AllowedState, string> AllowedStateTextMap { get; } = new()
+            {
+                [AllowedState.Standing] = "Standing",
+                [AllowedState.Swimming] = "Swimming",
+                [AllowedState.Flying] = "Flying",
             };
         }
     }

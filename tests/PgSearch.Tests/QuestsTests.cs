@@ -16,6 +16,12 @@ public class QuestsTests : AppTestContext
         return app;
     }
 
+    private static List<string> PopupEntries(IRenderedComponent<App> app, string header)
+    {
+        app.FindAll("button").First(b => b.TextContent == header + " \u25BE").Click();
+        return app.Find(".popup").QuerySelectorAll("a").Select(a => a.TextContent).ToList();
+    }
+
     private static List<string> Texts(IRenderedComponent<App> app, string text)
         => app.FindAll("div").Where(d => d.ChildElementCount == 0 && d.TextContent == text).Select(d => d.TextContent).ToList();
 
@@ -46,9 +52,52 @@ public class QuestsTests : AppTestContext
     public void AStackSizeShowsOnlyAboveOneAndAReuseTimeReadsAsAnInterval()
     {
         var app = OpenQuest("Goblin Trouble");
-        Assert.Equal(2, Texts(app, "(x").Count);
+        string RewardOf(string item) => app.FindAll("a").First(a => a.TextContent == item).ParentElement!.ParentElement!.TextContent.Replace(" ", "").Replace("\n", "");
+        Assert.Equal("Item:Apple(x5)", RewardOf("Apple"));
+        Assert.Equal("Item:IceSword", RewardOf("Ice Sword"));
 
         app = OpenQuest("Ice for the Smith");
         Assert.Contains("1 d 2 h", app.Markup);
+    }
+
+    [Fact]
+    public void ObjectivesShowInTheirQuestAndAPopupEntryOpensItsObject()
+    {
+        var app = OpenQuest("Goblin Trouble");
+        foreach (var text in new[] { "Bring the ears to Marna", "Marna the Smith", "8 PM", "Off Hand", "Must complete previous objectives first" })
+            Assert.Contains(text, app.Markup);
+
+        Assert.Equal(new[] { "Flame Strike" }, PopupEntries(app, "Fire"));
+        app.FindAll(".popup a").First().Click();
+        Assert.Equal("Flame Strike", MainWindowOf(app).SelectedResult.ObjectName);
+    }
+
+    [Fact]
+    public void AKeywordOrFlagThatNothingCarriesShowsAsTextWithoutPopup()
+    {
+        var app = OpenQuest("Goblin Trouble");
+        Assert.Single(Texts(app, "Shield"));
+        Assert.DoesNotContain(app.FindAll("button"), b => b.TextContent.StartsWith("Shield"));
+        Assert.Equal(2, app.FindAll("button").Count(b => b.TextContent == " \u25BE"));
+
+        app = OpenQuest("Ice for the Smith");
+        Assert.Single(Texts(app, "Freeze"));
+        Assert.Equal(new[] { "Warm Glow" }, PopupEntries(app, "Regen"));
+    }
+
+    [Fact]
+    public void PopupsListTheObjectsWithTheKeywordByName()
+    {
+        Assert.Equal(new[] { "Forge Iron Blade", "Forge Iron Dagger" }, PopupEntries(OpenQuest("Ice for the Smith"), "Forging"));
+        Assert.Equal(new[] { "Frost Nova", "Mending Light" }, PopupEntries(OpenQuest("Goblin Guild Hunt"), "Spell"));
+    }
+
+    [Fact]
+    public void AFlagPopupListsTheQuestsThatSetAnyOfItsFlagsBeforehandOrAsReward()
+    {
+        var app = OpenQuest("Goblin Trouble");
+        var flags = app.FindAll("button").Where(b => b.TextContent == " \u25BE").ToList();
+        flags[1].Click();
+        Assert.Equal(new[] { "Goblin Trouble", "Ice for the Smith" }, app.Find(".popup").QuerySelectorAll("a").Select(a => a.TextContent));
     }
 }

@@ -62,6 +62,36 @@ namespace PgObjects
                 PrefaceText = "Marna looks worried.", MidwayText = "The caves are close.", SuccessText = "Marna thanks you warmly.",
                 RawIsAutoPreface = true, RawIsAutoWrapUp = false, RawIsCancellable = true,
                 GroupingName = QuestGroupingName.MainStory, RawVersion = 3,
+                QuestObjectiveList =
+                {
+                    new PgQuestObjectiveKill
+                    {
+                        Description = "Kill goblins", RawNumber = 10,
+                        QuestObjectiveRequirementList =
+                        {
+                            new PgQuestObjectiveRequirementTimeOfDay { MinHour = 20, MaxHour = 4 },
+                            new PgQuestObjectiveRequirementEquipmentSlotEmpty { Slot = ItemSlot.OffHand },
+                            new PgQuestObjectiveRequirementAppearance { Appearance = Appearance.Human },
+                        },
+                    },
+                    new PgQuestObjectiveKillElite { Description = "Defeat the goblin chief" },
+                    new PgQuestObjectiveLootItem { Description = "Loot goblin ears", Item_Key = "item_3005", RawNumber = 5 },
+                    new PgQuestObjectiveLootItemKeyword { Description = "Loot goblin parts", Keyword = ItemKeyword.GoblinPart, RawNumber = 3 },
+                    new PgQuestObjectiveDeliver { Description = "Bring the ears to Marna", Item_Key = "item_3005", RawNumToDeliver = 5, DeliverNpc = Marna },
+                    new PgQuestObjectiveBeAttacked { Description = "Survive goblin ambushes", AnatomySkill_Key = "skill_Sword", RawNumber = 3 },
+                    new PgQuestObjectiveBury { Description = "Bury the fallen goblins", AnatomySkill_Key = "skill_Sword", RawNumber = 2 },
+                    new PgQuestObjectiveUseAbility { Description = "Burn the goblin huts", Keyword = AbilityKeyword.Fire },
+                    new PgQuestObjectiveUseAbilityOnTargets
+                    {
+                        Description = "Chill the goblin guards", Keyword = AbilityKeyword.Ice,
+                        QuestObjectiveRequirement = new PgQuestObjectiveRequirementUseAbility { Keyword = AbilityKeyword.Shield },
+                    },
+                    new PgQuestObjectiveInteractionFlag { Description = "Hear of the chief's fall", InteractionFlag = InteractionFlag.GoblinChiefDefeated },
+                    new PgQuestObjectiveInteractionFlag { Description = "Open the old vault", InteractionFlag = InteractionFlag.OpenedVault },
+                    new PgQuestObjectiveMultipleInteractionFlags { Description = "Meet Marna and fish at the lake", InteractionFlagList = { InteractionFlag.MetMarna, InteractionFlag.FishedAtLake } },
+                    new PgQuestObjectiveCompleteQuest { Description = "Join the guild hunt", TargetQuest_Key = "quest_3", MustCompleteEarlierObjectivesFirst = true },
+                    new PgQuestObjectiveMeetRequirements { QuestRequirement = new PgQuestRequirementMinSkillLevel { Skill_Key = "skill_Sword", SkillLevel = 5 } },
+                },
             },
             new PgQuest
             {
@@ -94,6 +124,42 @@ namespace PgObjects
                 },
                 FollowUpQuestList = { "quest_3" },
                 WorkOrderSkill_Key = "skill_IceMagic", GroupingName = QuestGroupingName.WorkOrders,
+                QuestObjectiveList =
+                {
+                    new PgQuestObjectiveAngling { Description = "Catch fish under the ice", Item_Key = "item_3003", RawNumber = 2, AllowedFishingZone = AllowedFishingZone.Lake, FishConfig = FishConfig.BigFish },
+                    new PgQuestObjectiveCollectItem { Description = "Collect ice swords", Item_Key = "item_3001", RawNumber = 2, QuestObjectiveRequirementList = { new PgQuestObjectiveRequirementAppearance { Appearance = Appearance.Human } } },
+                    new PgQuestObjectiveCollectItemKeyword { Description = "Collect metal", Keyword = ItemKeyword.Metal, RawNumber = 4 },
+                    new PgQuestObjectiveHarvestItem
+                    {
+                        Description = "Harvest apples", Item_Key = "item_3003", RawNumber = 6,
+                        QuestObjectiveRequirementList =
+                        {
+                            new PgQuestObjectiveRequirementHangOutCompleted { HangOut = HangOut.FishingWithJoe },
+                            new PgQuestObjectiveRequirementHasEffectKeyword { Keyword = EffectKeyword.Freeze },
+                        },
+                    },
+                    new PgQuestObjectiveHarvestItemKeyword
+                    {
+                        Description = "Harvest fruit", Keyword = ItemKeyword.Fruit, RawNumber = 3,
+                        QuestObjectiveRequirementList = { new PgQuestObjectiveRequirementPetCount { PetTypeTag = RecipeKeyword.Cooking, MinCount = 1, MaxCount = 2 } },
+                    },
+                    new PgQuestObjectiveHaveItem { Description = "Have an iron ingot", Item_Key = "item_3006" },
+                    new PgQuestObjectiveHaveItemKeyword { Description = "Have a potion", Keyword = ItemKeyword.Potion, RawNumber = 2 },
+                    new PgQuestObjectiveUseItem
+                    {
+                        Description = "Drink a healing potion", Item_Key = "item_3004",
+                        QuestObjectiveRequirement = new PgQuestObjectiveRequirementHasEffectKeyword { Keyword = EffectKeyword.Regen },
+                    },
+                    new PgQuestObjectiveUseItemKeyword
+                    {
+                        Description = "Swing a weapon in the water", Keyword = ItemKeyword.Weapon, RawNumber = 3,
+                        QuestObjectiveRequirement = new PgQuestObjectiveRequirementEntityPhysicalState { AllowedState = AllowedState.Swimming },
+                    },
+                    new PgQuestObjectiveUseRecipe { Description = "Forge two blades", Target = RecipeKeyword.Forging, ResultItemKeyword = ItemKeyword.Sword, Skill_Key = "skill_Sword", RawNumber = 2 },
+                    new PgQuestObjectiveScriptedReceiveItem { Description = "Receive ice from Joe", Item_Key = "item_3001", DeliverNpc = Joe },
+                    new PgQuestObjectiveGiveGift { Description = "Give Joe gifts", RawNumber = 3, RawMinFavorReceived = 10, RawMaxFavorReceived = 50 },
+                    new PgQuestObjectiveTipPlayer { Description = "Tip a fellow fisher", MinAmount = 100 },
+                },
             },
             new PgQuest
             {
@@ -108,7 +174,47 @@ namespace PgObjects
                     new PgQuestRewardInteractionFlag { InteractionFlag = InteractionFlag.GoblinChiefDefeated },
                 },
                 GroupingName = QuestGroupingName.SideQuests,
+                QuestObjectiveList =
+                {
+                    new PgQuestObjectiveGuildKill { Description = "Kill goblins as a guild", RawNumber = 20 },
+                    new PgQuestObjectiveGuildGiveItem { Description = "Give iron ingots to the guild", Item_Key = "item_3006", RawNumber = 10, DeliverNpc = Joe },
+                    new PgQuestObjectiveGuildGiveItemKeyword { Description = "Give food to the guild", Keyword = ItemKeyword.Food, RawNumber = 5, DeliverNpc = Joe },
+                    new PgQuestObjectiveDruidKill { Description = "Hunt goblins in animal form", RawNumber = 4 },
+                    new PgQuestObjectiveDruidScripted { Description = "Calm the forest spirits" },
+                    new PgQuestObjectiveSayInChat { Description = "Shout the guild motto" },
+                    new PgQuestObjectiveScriptAtomicInt { Description = "Light the beacons", RawNumber = 3 },
+                    new PgQuestObjectiveScripted
+                    {
+                        Description = "Burn down the goblin gate", MustCompleteEarlierObjectivesFirst = true,
+                        QuestObjectiveRequirement = new PgQuestObjectiveRequirementActiveCombatSkill { Skill_Key = "skill_FireMagic" },
+                    },
+                    new PgQuestObjectiveSpecial
+                    {
+                        Description = "Tame the goblin wolves", AnatomySkill_Key = "skill_Sword", RawNumber = 2, RawMaxAmount = 3,
+                        QuestObjectiveRequirement = new PgQuestObjectiveRequirementAreaEventOff { AreaName = MapAreaName.GoblinCaves },
+                    },
+                    new PgQuestObjectiveUniqueSpecial { Description = "Find the hidden goblin idol" },
+                    new PgQuestObjectiveUseAbilityOnTargets
+                    {
+                        Description = "Heal wounded hunters", Keyword = AbilityKeyword.Heal,
+                        QuestObjectiveRequirement = new PgQuestObjectiveRequirementUseAbility { Keyword = AbilityKeyword.Spell },
+                    },
+                    new PgQuestObjectiveUseRecipe { Description = "Enchant the guild banner", Target = RecipeKeyword.Enchanting },
+                },
             },
+        };
+
+        /// <summary>Abilities, effects and recipes with keywords, for the quest objectives that list them by keyword.</summary>
+        public static IEnumerable<PgObject> QuestKeywordObjects() => new PgObject[]
+        {
+            new PgAbility { Key = "ability_7001", ObjectName = "Flame Strike", ObjectIconId = 7101, KeywordList = { AbilityKeyword.Fire, AbilityKeyword.Melee } },
+            new PgAbility { Key = "ability_7002", ObjectName = "Frost Nova", ObjectIconId = 7102, KeywordList = { AbilityKeyword.Ice, AbilityKeyword.Spell } },
+            new PgAbility { Key = "ability_7003", ObjectName = "Mending Light", ObjectIconId = 7103, KeywordList = { AbilityKeyword.Heal, AbilityKeyword.Spell } },
+            new PgEffect { Key = "effect_7001", ObjectName = "Scorched", ObjectIconId = 7201, KeywordList = { EffectKeyword.Burn, EffectKeyword.Debuff } },
+            new PgEffect { Key = "effect_7002", ObjectName = "Warm Glow", ObjectIconId = 7202, KeywordList = { EffectKeyword.Regen, EffectKeyword.Buff } },
+            new PgRecipe { Key = "recipe_7001", ObjectName = "Forge Iron Dagger", ObjectIconId = 7301, KeywordList = { RecipeKeyword.Forging } },
+            new PgRecipe { Key = "recipe_7002", ObjectName = "Forge Iron Blade", ObjectIconId = 7302, KeywordList = { RecipeKeyword.Forging } },
+            new PgRecipe { Key = "recipe_7003", ObjectName = "Bake Apple Pie", ObjectIconId = 7303, KeywordList = { RecipeKeyword.Cooking } },
         };
     }
 }
