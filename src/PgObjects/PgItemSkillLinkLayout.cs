@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using System.Windows.Controls;
-using __Blazor = WpfLayout.Blazor.Internal.__Blazor;
 using WpfLayout.Blazor;
 
 namespace PgObjects

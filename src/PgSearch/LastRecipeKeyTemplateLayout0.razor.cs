@@ -1,3 +1,4 @@
+using Microsoft.AspNetCore.Components;
 using WpfLayout.Blazor;
 using System.Windows;
 
