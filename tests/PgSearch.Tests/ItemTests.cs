@@ -37,6 +37,14 @@ public class ItemTests : AppTestContext
         Assert.Contains(",", potion.FindAll("[data-id='146']").Single().TextContent);
         potion.FindAll("a").First(a => a.TextContent == "Forge Ice Sword").Click();
         Assert.Equal("recipe_1", MainWindowOf(potion).SelectedResult.Key);
+
+        foreach (var (item, link, key) in new[] { ("Goblin Ear", "Goblin Slayer", "title_1"), ("Goblin Ear", "Goblin Tales", "lorebook_2"),
+            ("Goblin Ear", "Goblin Trouble", "quest_1"), ("Fire Staff", "Fire Bolt", "ability_1001"), ("Iron Ingot", "Ice for the Smith", "quest_2") })
+        {
+            var page = OpenItem(item);
+            page.FindAll("a").First(a => a.TextContent == link).Click();
+            Assert.Equal(key, MainWindowOf(page).SelectedResult.Key);
+        }
     }
 
     [Fact]

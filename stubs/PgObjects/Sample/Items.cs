@@ -55,13 +55,13 @@ namespace PgObjects
             {
                 Key = "item_3005", ObjectName = "Goblin Ear", ObjectIconId = 505, BestowLoreBook_Key = "lorebook_2", BestowTitle_Key = "title_1",
                 KeywordTable = { [ItemKeyword.GoblinPart] = new(), [ItemKeyword.Ingredient] = new() },
-                BestowQuest_Key = "quest_1", RawValue = 1, RawMaxStackSize = 20,
+                Description = "A trophy of the hunt.", BestowQuest_Key = "quest_1", RawValue = 1, RawMaxStackSize = 20,
             },
             new PgItem
             {
                 Key = "item_3006", ObjectName = "Iron Ingot", ObjectIconId = 506,
                 KeywordTable = { [ItemKeyword.Metal] = new(), [ItemKeyword.Ingredient] = new() },
-                MacGuffinQuest_Key = "quest_2", RawValue = 12, RawMaxStackSize = 100, TSysProfile = Profile.Armor,
+                Description = "A bar of smelted metal.", MacGuffinQuest_Key = "quest_2", RawValue = 12, RawMaxStackSize = 100, TSysProfile = Profile.Armor,
             },
         };
     }
