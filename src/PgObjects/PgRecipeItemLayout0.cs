@@ -488,6 +488,7 @@ namespace PgObjects
         }
         #pragma warning restore 1998
     }
+}
 
     namespace __Blazor.PgObjects.PgRecipeItemLayout0
     {
@@ -512,4 +513,3 @@ namespace PgObjects
         }
     }
     #pragma warning restore 1591
-}

@@ -7,7 +7,6 @@ using WpfLayout.Blazor;
 using System.Windows.Documents;
 using System.Windows;
 using System.Windows.Controls;
-using WindowsClient;
 namespace PgObjects
 {
     public class PgSourceEffectLayout0 : LayoutComponentBase, ILayout, IFrameworkElementParent

@@ -6,7 +6,6 @@ using Microsoft.AspNetCore.Components.Web;
 using WpfLayout.Blazor;
 using System.Windows;
 using System.Windows.Controls;
-using WindowsClient;
 namespace PgObjects
 {
     public class PgSourceHangOutLayout0 : LayoutComponentBase, ILayout, IFrameworkElementParent
