@@ -12,7 +12,6 @@ using System.Windows;
 using Blazored.LocalStorage;
 using System.Web;
 using PgSearch;
-using PgSearch.On_demand;
 
 namespace PgObjects
 {

@@ -1,0 +1,87 @@
+using System.Windows;
+using Bunit;
+using Converters;
+using PgObjects;
+using Xunit;
+
+namespace PgSearch.Tests;
+
+public class OthersTests : AppTestContext
+{
+    private IRenderedComponent<App> Open(string search, string name)
+    {
+        var app = RenderApp();
+        var box = app.Find("input[type=text]");
+        box.Input(search);
+        box.KeyDown("Enter");
+        app.WaitForAssertion(() => Assert.True(MainWindowOf(app).IsSearchInitialized));
+        app.FindAll("[role=option]").First(o => o.TextContent.Contains(name)).Click();
+        return app;
+    }
+
+    private static void ClickLink(IRenderedComponent<App> app, string text)
+        => app.FindAll("a").First(a => a.TextContent == text).Click();
+
+    [Fact]
+    public void AnEffectPageShowsItsRows()
+    {
+        var app = Open("Burning", "Burning");
+        foreach (var text in new[] { "fire damage", "Fire, Spell", "12", "Stacks", "Flames", "Ouch, hot!", "Debuff" })
+            Assert.Contains(text, app.Markup);
+        Assert.Contains("title=\"Icon #401\"", app.Markup);
+    }
+
+    [Fact]
+    public void AnAttributePageShowsItsRowsAndThePowersThatUseIt()
+    {
+        var app = Open("Fire Damage Boost", "Fire Damage Boost");
+        foreach (var text in new[] { "Adds to the damage of fire attacks.", "As Integer", "If Not Zero", "icons/icon_1204.png" })
+            Assert.Contains(text, app.Markup);
+        ClickLink(app, "Of Flames");
+        Assert.Equal("power_1", MainWindowOf(app).SelectedResult.Key);
+    }
+
+    [Fact]
+    public void APowerTierLinksToItsAttributeAndSkill()
+    {
+        var app = Open("Of Flames", "Of Flames");
+        foreach (var text in new[] { "Main Hand, Ring", "Blazing", "Fire spells leave the ground burning.", "Rarity Uncommon", "Required=" })
+            Assert.Contains(text, app.Markup);
+        ClickLink(app, "Fire Damage Boost +8");
+        Assert.Equal("attribute_BOOST_FIRE", MainWindowOf(app).SelectedResult.Key);
+        MainWindowOf(app).BackwardCommand.Execute(null);
+        app.FindAll("a").Last(a => a.TextContent == "Fire Magic").Click();
+        Assert.Equal("skill_FireMagic", MainWindowOf(app).SelectedResult.Key);
+    }
+
+    [Fact]
+    public void APowerEffectShowsAnAttributeLinkOrElseItsKey()
+    {
+        var known = new PgPowerEffectAttribute { Attribute_Key = "attribute_BOOST_FIRE", AttributeEffect = 8, Skill_Key = "skill_FireMagic" };
+        Assert.Same(PgObjects.PgObjects.AttributeObjects["attribute_BOOST_FIRE"], new PowerEffectToAttributeLinkConverter().Convert(known, null, null, null));
+        Assert.Equal("Fire Damage Boost +8", new PowerEffectToAttributeLinkNameConverter().Convert(known, null, null, null));
+        Assert.Equal(Visibility.Visible, new PowerEffectToAttributeLinkVisibilityConverter().Convert(known, null, null, null));
+        Assert.Equal(Visibility.Collapsed, new PowerEffectToDescriptionVisibilityConverter().Convert(known, null, null, null));
+        Assert.Equal("", new PowerEffectToDescriptionConverter().Convert(known, null, null, null));
+
+        var unknown = new PgPowerEffectAttribute { Attribute_Key = "attribute_NONE", AttributeEffect = -2.5f };
+        Assert.Null(new PowerEffectToAttributeLinkConverter().Convert(unknown, null, null, null));
+        Assert.Equal(Visibility.Collapsed, new PowerEffectToAttributeLinkVisibilityConverter().Convert(unknown, null, null, null));
+        Assert.Equal(Visibility.Visible, new PowerEffectToDescriptionVisibilityConverter().Convert(unknown, null, null, null));
+        Assert.Equal("attribute_NONE -2.5", new PowerEffectToDescriptionConverter().Convert(unknown, null, null, null));
+    }
+
+    [Fact]
+    public void APowerEffectNamesItsSkillOnlyWhenItHasOne()
+    {
+        var known = new PgPowerEffectAttribute { Skill_Key = "skill_FireMagic" };
+        Assert.Same(PgObjects.PgObjects.SkillObjects["skill_FireMagic"], new PowerEffectToSkillLinkConverter().Convert(known, null, null, null));
+        Assert.Equal("Fire Magic", new PowerEffectToSkillLinkNameConverter().Convert(known, null, null, null));
+        Assert.Equal(Visibility.Visible, new PowerEffectToSkillLinkVisibilityConverter().Convert(known, null, null, null));
+
+        var unknown = new PgPowerEffectAttribute { Skill_Key = "skill_None" };
+        Assert.Null(new PowerEffectToSkillLinkConverter().Convert(unknown, null, null, null));
+        Assert.Equal("skill_None", new PowerEffectToSkillLinkNameConverter().Convert(unknown, null, null, null));
+        Assert.Equal(Visibility.Collapsed, new PowerEffectToSkillLinkVisibilityConverter().Convert(new PgPowerEffectAttribute(), null, null, null));
+    }
+}
