@@ -84,4 +84,34 @@ public class OthersTests : AppTestContext
         Assert.Equal("skill_None", new PowerEffectToSkillLinkNameConverter().Convert(unknown, null, null, null));
         Assert.Equal(Visibility.Collapsed, new PowerEffectToSkillLinkVisibilityConverter().Convert(new PgPowerEffectAttribute(), null, null, null));
     }
+
+    [Fact]
+    public void AGoalPageLinksToItsCategoryGate()
+    {
+        var app = Open("Goblin Chief", "Defeat the Goblin Chief");
+        foreach (var text in new[] { "Chief Slayer", "Goblin Caves", "The chief hides in the deepest cave." })
+            Assert.Contains(text, app.Markup);
+        ClickLink(app, "Explore the Frozen Lake");
+        Assert.Contains("Human, Elf", app.Markup);
+        Assert.Contains("Start at the fisher", app.Markup);
+    }
+
+    [Fact]
+    public void AVaultPageShowsItsSlotsAndListsTheItemsItTakes()
+    {
+        var app = Open("Frozen Lake Vault", "Frozen Lake Vault");
+        foreach (var text in new[] { "Must be Warden", "Small Event", "Large Event", "30" })
+            Assert.Contains(text, app.Markup);
+
+        app = Open("Marna", "Marna's Chest");
+        foreach (var text in new[] { "Comfortable", "Friends", "Met Marna", "Opens once you have met Marna.", "Marna the Smith" })
+            Assert.Contains(text, app.Markup);
+        app.FindAll("button").First(b => b.TextContent.StartsWith("Ingredient")).Click();
+        Assert.Equal(new[] { "Goblin Ear", "Iron Ingot" }, app.FindAll(".popup a").Select(a => a.TextContent));
+        ClickLink(app, "Iron Ingot");
+        Assert.Equal("item_3006", MainWindowOf(app).SelectedResult.Key);
+        MainWindowOf(app).BackwardCommand.Execute(null);
+        ClickLink(app, "Extra Vault Slots");
+        Assert.Equal("attribute_VAULT_SLOTS", MainWindowOf(app).SelectedResult.Key);
+    }
 }

@@ -22,6 +22,11 @@ namespace PgObjects
                 Key = "attribute_MAX_HEALTH", ObjectName = "Max Health", ObjectIconId = 203, Label = "Max Health",
                 DisplayType = DisplayType.AsDelta, DisplayRule = DisplayRule.Never, IconIdList = { 203 },
             },
+            new PgAttribute
+            {
+                Key = "attribute_VAULT_SLOTS", ObjectName = "Extra Vault Slots", ObjectIconId = 204, Label = "Vault Slots",
+                DisplayType = DisplayType.AsInt, RawDefaultValue = 0, IconIdList = { 204 },
+            },
         };
     }
 }
