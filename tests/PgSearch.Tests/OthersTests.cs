@@ -107,7 +107,7 @@ public class OthersTests : AppTestContext
         foreach (var text in new[] { "Comfortable", "Friends", "Met Marna", "Opens once you have met Marna.", "Marna the Smith" })
             Assert.Contains(text, app.Markup);
         app.FindAll("button").First(b => b.TextContent.StartsWith("Ingredient")).Click();
-        Assert.Equal(new[] { "Goblin Ear", "Iron Ingot" }, app.FindAll(".popup a").Select(a => a.TextContent));
+        Assert.Equal(new[] { "Copper Wire", "Frost Crystal", "Goblin Ear", "Iron Ingot" }, app.FindAll(".popup a").Select(a => a.TextContent));
         ClickLink(app, "Iron Ingot");
         Assert.Equal("item_3006", MainWindowOf(app).SelectedResult.Key);
         MainWindowOf(app).BackwardCommand.Execute(null);

@@ -88,7 +88,7 @@ public class QuestsTests : AppTestContext
     [Fact]
     public void PopupsListTheObjectsWithTheKeywordByName()
     {
-        Assert.Equal(new[] { "Forge Iron Blade", "Forge Iron Dagger" }, PopupEntries(OpenQuest("Ice for the Smith"), "Forging"));
+        Assert.Equal(new[] { "Forge Ice Sword", "Forge Iron Blade", "Forge Iron Dagger" }, PopupEntries(OpenQuest("Ice for the Smith"), "Forging"));
         Assert.Equal(new[] { "Frost Nova", "Mending Light" }, PopupEntries(OpenQuest("Goblin Guild Hunt"), "Spell"));
     }
 

@@ -59,7 +59,7 @@ public class RecipesTests : AppTestContext
     {
         var app = OpenRecipe("Brew Healing Potion");
         app.FindAll("button").First(b => b.TextContent.StartsWith("Ingredient")).Click();
-        Assert.Equal(new[] { "Frost Crystal", "Goblin Ear", "Iron Ingot" }, app.FindAll(".popup a").Select(a => a.TextContent));
+        Assert.Equal(new[] { "Copper Wire", "Frost Crystal", "Goblin Ear", "Iron Ingot" }, app.FindAll(".popup a").Select(a => a.TextContent));
     }
 
     [Fact]
@@ -79,7 +79,7 @@ public class RecipesTests : AppTestContext
     {
         var icon = new ExtractIconConverter();
         Assert.Equal("icons/icon_506.png", Convert(icon, new PgRecipeItem { Item_Key = "item_3006", ItemKeyList = { ItemKeyword.Fruit } }));
-        Assert.Equal("icons/icon_1151.png", Convert(icon, new PgRecipeItem { ItemKeyList = { ItemKeyword.Ingredient } }));
+        Assert.Equal("icons/icon_508.png", Convert(icon, new PgRecipeItem { ItemKeyList = { ItemKeyword.Ingredient } }));
         Assert.Null(Convert(icon, new PgRecipeItem { ItemKeyList = { ItemKeyword.Potion, ItemKeyword.Metal } }));
     }
 
