@@ -52,6 +52,14 @@ namespace PgObjects
                 if (byKey.TryGetValue(key, out var target))
                     targets.Add(target);
             }
+            else if (value is IDictionary table)
+            {
+                foreach (DictionaryEntry entry in table)
+                {
+                    CollectKeys(entry.Key, byKey, targets, seen, false);
+                    CollectKeys(entry.Value, byKey, targets, seen, false);
+                }
+            }
             else if (value is IEnumerable list)
             {
                 foreach (var element in list)

@@ -8,14 +8,14 @@ namespace PgObjects
             new PgEffect
             {
                 Key = "effect_2001", ObjectName = "Burning", ObjectIconId = 401, RawIconId = 401,
-                Description = "Takes <b>fire damage</b> every few seconds.", AbilityKeywordList = { AbilityKeyword.Fire, AbilityKeyword.Spell },
+                Description = "Takes <b>fire damage</b> every few seconds.", AbilityKeywordList = { AbilityKeyword.Fire, AbilityKeyword.Spell }, KeywordList = { EffectKeyword.Burn, EffectKeyword.Debuff },
                 RawDuration = 12, RawStackingPriority = 3, StackingType = EffectStackingType.Stacks, SpewText = "Ouch, hot!",
                 DisplayMode = EffectDisplayMode.Debuff, Particle = new() { Particle = EffectParticle.Flames, RawAoEColor = 0xFF6600, RawAoERange = 4.5f },
             },
             new PgEffect
             {
                 Key = "effect_2002", ObjectName = "Frozen Solid", ObjectIconId = 402, RawIconId = 402,
-                Description = "Cannot move until the ice melts.", AbilityKeywordList = { AbilityKeyword.Ice },
+                Description = "Cannot move until the ice melts.", AbilityKeywordList = { AbilityKeyword.Ice }, KeywordList = { EffectKeyword.Debuff },
                 RawDuration = 5, StackingType = EffectStackingType.Replaces, DisplayMode = EffectDisplayMode.Debuff,
                 Particle = new() { Particle = EffectParticle.Snowflakes, RawAoEColor = 0x66CCFF },
             },

@@ -35,6 +35,7 @@ namespace PgObjects
                 },
                 CostList = { new PgRecipeCost { Currency = Currency.Gold, Price = 100 } },
                 RawResetTime = TimeSpan.FromHours(1), KeywordList = { RecipeKeyword.Forging },
+                OtherRequirementList = { new PgAbilityRequirementIsNotInCombat(), new PgAbilityRequirementRecipeKnown { Recipe_Key = "recipe_2" } },
                 SourceList =
                 {
                     new PgSourceTraining { Npc = new PgNpcLocation { Npc_Key = "npc_Marna", NpcName = "Marna the Smith" } },
