@@ -169,6 +169,8 @@ namespace System.Windows.Controls
             Open(builder, "img", "object-fit:contain;" + style);
             builder.AddAttribute(1, "src", source.ToString());
             builder.AddAttribute(2, "alt", "");
+            // An image that is not there leaves its room empty.
+            builder.AddAttribute(3, "onerror", "this.style.visibility='hidden'");
             builder.CloseElement();
         }
     }
@@ -414,6 +416,7 @@ namespace CustomControls
     public class PopupButton : FrameworkElement
     {
         private bool isOpen;
+        private MouseEventArgs click;
 
         [Parameter] public string Header { get; set; }
         [Parameter] public string HeaderBinding { get; set; }
@@ -429,11 +432,11 @@ namespace CustomControls
 
         protected override void Render(RenderTreeBuilder builder, string style)
         {
-            Open(builder, "span", "position:relative;display:inline-block;" + style);
+            Open(builder, "span", "display:inline-block;" + style);
             builder.OpenElement(1, "button");
             // Above what overlaps it in a shared grid cell, as the NPC preferences' text does.
             builder.AddAttribute(9, "style", "position:relative;z-index:1;");
-            builder.AddAttribute(2, "onclick", EventCallback.Factory.Create(this, () => isOpen = !isOpen));
+            builder.AddAttribute(2, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, e => (isOpen, click) = (!isOpen, e)));
             builder.AddContent(3, HeaderBinding != null ? EvaluateText(HeaderBinding) : Header);
             builder.AddContent(4, isOpen ? " \u25B4" : " \u25BE");
             builder.CloseElement();
@@ -444,8 +447,11 @@ namespace CustomControls
                 var width = double.IsNaN(PopupWidth) ? "" : $"width:{PopupWidth.ToString(CultureInfo.InvariantCulture)}px;";
                 builder.OpenElement(5, "div");
                 builder.AddAttribute(6, "class", "popup");
-                builder.AddAttribute(7, "style", $"position:absolute;z-index:10;top:calc(100% + {VerticalOffset.ToString(CultureInfo.InvariantCulture)}px);"
-                    + (ButtonAlignment == "Right" ? "right:0;" : "left:0;") + width
+                // Placed on the page below the button where it was clicked, so that no scrolled panel clips it; one
+                // aligned right ends under the button unless that leaves it too little room.
+                double x = click.ClientX, top = click.ClientY - click.OffsetY + 26 + VerticalOffset;
+                var side = ButtonAlignment == "Right" && x >= 340 ? $"right:calc(100vw - {x + 16}px);" : $"left:{Math.Max(4, x - 20)}px;";
+                builder.AddAttribute(7, "style", FormattableString.Invariant($"position:fixed;z-index:10;top:{top}px;{side}max-width:calc(100vw - 8px);") + width
                     + "min-width:300px;max-height:400px;overflow:auto;background:#FFFFFF;border:1px solid #808080;padding:5px;box-shadow:2px 2px 6px #A0A0A0;");
                 builder.AddContent(8, b => BindingTree.RenderTemplate(b, this, ContentTemplate ?? ContentTemplateKey, content));
                 builder.CloseElement();
