@@ -79,11 +79,13 @@ public class NavigationTests : AppTestContext
     }
 
     [Fact]
-    public void ATemplateIsFoundByKeyOrTypeLayout0First()
+    public void ATemplateIsFoundByKeyOrTypeLayout0ThenLayout1ThenLayout()
     {
         RenderApp();
         Assert.Equal(typeof(LastLinkTemplateLayout0), AssemblyManager.FindLayout("LastLinkTemplate"));
         Assert.Equal(typeof(PgObjects.PgPlayerTitleLayout0), AssemblyManager.FindLayout(typeof(PgPlayerTitle)));
+        Assert.Equal(typeof(PgObjects.PgQuestRewardGuildXpLayout1), AssemblyManager.FindLayout("PgQuestRewardGuildXp"));
+        Assert.Equal(typeof(EffectParticleTemplateLayout), AssemblyManager.FindLayout("EffectParticleTemplate"));
         Assert.Null(AssemblyManager.FindLayout("NoSuchTemplate"));
     }
 }
