@@ -167,8 +167,7 @@ namespace PgSearch
             StatusText = SearchHasTooManyResults ? $"{results.Count} results found, the first {MaxSearchResultCount} are shown"
                 : results.Count == 1 ? "1 result found" : $"{results.Count} results found";
             SearchResultList = results.Take(MaxSearchResultCount).ToList();
-            searchResultSelectedIndex = SearchResultList.IndexOf(SelectedResult);
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SearchResultSelectedIndex)));
+            KeepSelectionInList();
             IsSearchEmpty = results.Count == 0;
             SearchYieldedNoResult = IsSearchEmpty ? $"No result found for <b>{WebUtility.HtmlEncode(SearchText)}</b>" : string.Empty;
             IsSearchInitialized = true;
@@ -227,6 +226,10 @@ namespace PgSearch
             Show(History.Count - 1);
         }
 
+        /// <summary>Selects the shown object in the list, or nothing when it is not there, without recording it again.</summary>
+        private void KeepSelectionInList()
+            => Set(ref searchResultSelectedIndex, SearchResultList.IndexOf(SelectedResult), nameof(SearchResultSelectedIndex));
+
         private void MoveInHistory(int step)
         {
             int index = HistoryIndex + step;
@@ -238,8 +241,7 @@ namespace PgSearch
         {
             HistoryIndex = index;
             SelectedResult = History[index];
-            searchResultSelectedIndex = SearchResultList.IndexOf(SelectedResult);
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SearchResultSelectedIndex)));
+            KeepSelectionInList();
             IsBackwardEnabled = HistoryIndex > 0;
             IsForwardEnabled = HistoryIndex < History.Count - 1;
         }

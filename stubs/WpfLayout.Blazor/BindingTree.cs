@@ -40,10 +40,8 @@ namespace WpfLayout.Blazor
 
         public static void InitLayout(this ILayout layout, out object dataContext)
         {
-            var slot = SlotOf(layout);
-            dataContext = slot?.DataContext;
-            if (slot?.Parent != null)
-                layout.SetParent(slot.Parent);
+            dataContext = SlotOf(layout)?.DataContext;
+            AddRootLayout(layout);
         }
 
         public static void AddRootLayout(ILayout layout)
@@ -105,9 +103,9 @@ namespace WpfLayout.Blazor
             builder.CloseComponent();
         }
 
-        /// <summary>The template key that a selector resource picks for one item of a list.</summary>
-        public static string SelectTemplate(string selector, object item, int index, IReadOnlyList<object> items)
-            => (FindResource(selector) as DataTemplateSelector)?.SelectTemplate(item, index, items);
+        /// <summary>The template key of one item of a list: the one its selector resource picks, else the template's.</summary>
+        public static string SelectTemplate(string selector, string template, object item, int index, IReadOnlyList<object> items)
+            => selector != null ? (FindResource(selector) as DataTemplateSelector)?.SelectTemplate(item, index, items) : template;
     }
 
     public static class AssemblyManager
@@ -152,14 +150,17 @@ namespace WpfLayout.Blazor
     /// <summary>One "{Binding Path=..., Converter=..., ConverterParameter=..., Mode=...}" string.</summary>
     public sealed class Binding
     {
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, Binding> Parsed = new();
+
         public string Path { get; private set; }
         public string Converter { get; private set; }
         public string ConverterParameter { get; private set; }
 
-        public static Binding Parse(string text)
+        /// <summary>Each binding string is parsed once.</summary>
+        public static Binding Parse(string text) => string.IsNullOrWhiteSpace(text) ? null : Parsed.GetOrAdd(text, ParseText);
+
+        private static Binding ParseText(string text)
         {
-            if (string.IsNullOrWhiteSpace(text))
-                return null;
             text = text.Replace("{{", "{").Replace("}}", "}").Trim();
             if (!text.StartsWith("{Binding") || !text.EndsWith("}"))
                 return null;

@@ -55,10 +55,7 @@ namespace WpfLayout.Blazor
             ? items.Cast<object>().ToList() : Array.Empty<object>();
 
         protected string TemplateOf(object item, int index, IReadOnlyList<object> items)
-        {
-            var selector = ItemTemplateSelector ?? ItemTemplateSelectorKey;
-            return selector != null ? BindingTree.SelectTemplate(selector, item, index, items) : ItemTemplate ?? ItemTemplateKey;
-        }
+            => BindingTree.SelectTemplate(ItemTemplateSelector ?? ItemTemplateSelectorKey, ItemTemplate ?? ItemTemplateKey, item, index, items);
     }
 
     // Markers placed inside the list and popup elements; the elements render their parts themselves.
@@ -315,7 +312,6 @@ namespace System.Windows.Controls
     [CascadingTypeParameter(nameof(TItem))]
     public class ListViewElement<TItem> : ListViewBase
     {
-
         [Parameter] public RenderFragment GridViewColumns { get; set; }
         [Parameter] public RenderFragment Content { get; set; }
         [Parameter] public bool IsSelectable { get; set; }
@@ -346,8 +342,7 @@ namespace System.Windows.Controls
                 foreach (var column in Columns)
                 {
                     var (item, index) = (items[i], i);
-                    var key = column.CellTemplateSelector ?? column.CellTemplateSelectorKey;
-                    var template = key != null ? BindingTree.SelectTemplate(key, item, index, items) : column.CellTemplate ?? column.CellTemplateKey;
+                    var template = BindingTree.SelectTemplate(column.CellTemplateSelector ?? column.CellTemplateSelectorKey, column.CellTemplate ?? column.CellTemplateKey, item, index, items);
                     builder.OpenElement(11, "td");
                     builder.AddAttribute(12, "style", "padding:1px 5px;vertical-align:top;");
                     builder.AddContent(13, b => BindingTree.RenderTemplate(b, this, template, item, index));

@@ -86,8 +86,6 @@ namespace System.Windows
                 return Convert.ToString(value, CultureInfo.InvariantCulture);
             if (target.IsEnum)
                 return value is string text ? Enum.Parse(target, text.Substring(text.LastIndexOf('.') + 1)) : Enum.ToObject(target, value);
-            if (value is string s)
-                return Convert.ChangeType(s, target, CultureInfo.InvariantCulture);
             return Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
         }
 
