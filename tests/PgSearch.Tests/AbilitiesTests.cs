@@ -7,38 +7,27 @@ namespace PgSearch.Tests;
 
 public class AbilitiesTests : AppTestContext
 {
-    private IRenderedComponent<App> OpenAbility(string name)
-    {
-        var app = RenderApp();
-        var box = app.Find("input[type=text]");
-        box.Input(name);
-        box.KeyDown("Enter");
-        app.WaitForAssertion(() => Assert.True(MainWindowOf(app).IsSearchInitialized));
-        app.FindAll("[role=option]").First(o => o.TextContent.Contains(name)).Click();
-        return app;
-    }
-
     [Fact]
     public void AnAbilityPageShowsItsBlocksAndRequirementsAndItsLinksOpenTheirObjects()
     {
-        var app = OpenAbility("Fire Bolt");
+        var app = Open("Fire Bolt");
         Assert.Contains("Metabolism Cost:", app.Markup);
         Assert.Contains("8 damage 5 times over 10 seconds", app.Markup);
         Assert.Contains("Only while the target lives, Can deal critical damage", app.Markup);
         Assert.Contains("1 x Crystal", app.Markup);
         Assert.Contains("Knows recipe", app.Markup);
 
-        app.FindAll("a").First(a => a.TextContent == "Forge Ice Sword").Click();
+        ClickLink(app, "Forge Ice Sword");
         Assert.Equal("Forge Ice Sword", MainWindowOf(app).SelectedResult.ObjectName);
         MainWindowOf(app).BackwardCommand.Execute(null);
-        app.FindAll("a").First(a => a.TextContent == "Max Health").Click();
+        ClickLink(app, "Max Health");
         Assert.Equal("Max Health", MainWindowOf(app).SelectedResult.ObjectName);
     }
 
     [Fact]
     public void RequirementTextsComposeTheStateAndShowHoursOnATwelveHourClock()
     {
-        var markup = OpenAbility("Fire Bolt").Markup;
+        var markup = Open("Fire Bolt").Markup;
         Assert.Contains("During druid event (Disallowed State: Dormant)", markup);
         Assert.Contains("6 AM", markup);
         Assert.Contains("6 PM", markup);

@@ -8,41 +8,30 @@ namespace PgSearch.Tests;
 
 public class ItemTests : AppTestContext
 {
-    private IRenderedComponent<App> OpenItem(string name)
-    {
-        var app = RenderApp();
-        var box = app.Find("input[type=text]");
-        box.Input(name);
-        box.KeyDown("Enter");
-        app.WaitForAssertion(() => Assert.True(MainWindowOf(app).IsSearchInitialized));
-        app.FindAll("[role=option]").First(o => o.TextContent.Contains(name)).Click();
-        return app;
-    }
-
     [Fact]
     public void AnItemPageShowsItsRowsAndFollowsItsLinks()
     {
-        var app = OpenItem("Ice Sword");
+        var app = Open("Ice Sword");
         foreach (var text in new[] { "150.5", "Main Hand", "Marna the Smith", "Sword (10), Weapon", "Cold Resistance +10",
             "Chills the target on a hit", "at level", "Loot Chest", "Steel", "Frost Walker" })
             Assert.Contains(text, app.Markup);
         Assert.Contains("background-color:#4080FF", app.Markup);
         Assert.Contains("title=\"Deep Blue\"", app.Markup);
-        app.FindAll("a").First(a => a.TextContent == "Ice Magic").Click();
+        ClickLink(app, "Ice Magic");
         Assert.Equal("skill_IceMagic", MainWindowOf(app).SelectedResult.Key);
 
-        var potion = OpenItem("Healing Potion");
+        var potion = Open("Healing Potion");
         Assert.Contains("Drink", potion.Markup);
         Assert.Contains("Rarity Common, Rarity Uncommon", potion.Markup);
         Assert.Contains(",", potion.FindAll("[data-id='146']").Single().TextContent);
-        potion.FindAll("a").First(a => a.TextContent == "Forge Ice Sword").Click();
+        ClickLink(potion, "Forge Ice Sword");
         Assert.Equal("recipe_1", MainWindowOf(potion).SelectedResult.Key);
 
         foreach (var (item, link, key) in new[] { ("Goblin Ear", "Goblin Slayer", "title_1"), ("Goblin Ear", "Goblin Tales", "lorebook_2"),
             ("Goblin Ear", "Goblin Trouble", "quest_1"), ("Fire Staff", "Fire Bolt", "ability_1001"), ("Iron Ingot", "Ice for the Smith", "quest_2") })
         {
-            var page = OpenItem(item);
-            page.FindAll("a").First(a => a.TextContent == link).Click();
+            var page = Open(item);
+            ClickLink(page, link);
             Assert.Equal(key, MainWindowOf(page).SelectedResult.Key);
         }
     }

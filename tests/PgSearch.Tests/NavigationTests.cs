@@ -7,19 +7,6 @@ namespace PgSearch.Tests;
 
 public class NavigationTests : AppTestContext
 {
-    private IRenderedComponent<App> SearchFor(string text)
-    {
-        var app = RenderApp();
-        var box = app.Find("input[type=text]");
-        box.Input(text);
-        box.KeyDown("Enter");
-        app.WaitForAssertion(() => Assert.True(MainWindowOf(app).IsSearchInitialized));
-        return app;
-    }
-
-    private static void ClickLink(IRenderedComponent<App> app, string text)
-        => app.FindAll("a").First(a => a.TextContent == text).Click();
-
     [Fact]
     public void SelectFollowALinkThenGoBackAndForward()
     {

@@ -8,17 +8,6 @@ namespace PgSearch.Tests;
 
 public class NpcsTests : AppTestContext
 {
-    private IRenderedComponent<App> ShowNpc(string name)
-    {
-        var app = RenderApp();
-        var box = app.Find("input[type=text]");
-        box.Input(name);
-        box.KeyDown("Enter");
-        app.WaitForAssertion(() => Assert.True(MainWindowOf(app).IsSearchInitialized));
-        app.FindAll("[role=option]").First(o => o.TextContent.Contains(name)).Click();
-        return app;
-    }
-
     /// <summary>The table of the open preference popup.</summary>
     private static IElement PreferenceTable(IRenderedComponent<App> app)
         => app.FindAll("table").First(table => table.QuerySelector("th")?.TextContent == "Name");
@@ -35,7 +24,7 @@ public class NpcsTests : AppTestContext
     [Fact]
     public void AnNpcPageShowsWhatItLikesSellsBartersAndTeaches()
     {
-        var app = ShowNpc("Old Fisher Joe");
+        var app = Open("Old Fisher Joe");
         var text = app.Find("[data-id='1319']").TextContent;
         foreach (var part in new[] { "Icy Shore", "Likes Food", "Cooking", "Dislikes Goblin Part", "Sells:", "Apple", "Healing Potion",
             "Bartering:", "x5", "Give Abilities:", "Ice Spear", "(training)", "Healing Mist", "(hang out)", "Give Recipes:", "Brew Healing Potion", "(gift)" })
@@ -45,14 +34,14 @@ public class NpcsTests : AppTestContext
         Assert.Equal(new[] { "Apple" }, RowNames(app));
         Assert.Contains("15", PreferenceTable(app).TextContent);
 
-        app.FindAll("a").First(a => a.TextContent == "Ice Spear").Click();
+        ClickLink(app, "Ice Spear");
         Assert.Equal("Ice Spear", MainWindowOf(app).SelectedResult.ObjectName);
     }
 
     [Fact]
     public void ClickingTheNameOrValueHeaderSortsThePreferenceRows()
     {
-        var app = ShowNpc("Marna the Smith");
+        var app = Open("Marna the Smith");
         OpenFirstPreference(app);
         Assert.Equal(new[] { "Copper Wire", "Iron Ingot", "Silver Bar" }, RowNames(app));
 
@@ -70,8 +59,8 @@ public class NpcsTests : AppTestContext
     [Fact]
     public void TheWikiLinkOpensTheAddressInANewTab()
     {
-        var app = ShowNpc("Marna the Smith");
-        app.FindAll("a").First(a => a.TextContent == "wiki").Click();
+        var app = Open("Marna the Smith");
+        ClickLink(app, "wiki");
         var open = JSInterop.VerifyInvoke("open");
         Assert.Equal(new object[] { "https://wiki.example.org/Marna_the_Smith", "_blank" }, open.Arguments);
     }

@@ -8,24 +8,10 @@ namespace PgSearch.Tests;
 
 public class OthersTests : AppTestContext
 {
-    private IRenderedComponent<App> Open(string search, string name)
-    {
-        var app = RenderApp();
-        var box = app.Find("input[type=text]");
-        box.Input(search);
-        box.KeyDown("Enter");
-        app.WaitForAssertion(() => Assert.True(MainWindowOf(app).IsSearchInitialized));
-        app.FindAll("[role=option]").First(o => o.TextContent.Contains(name)).Click();
-        return app;
-    }
-
-    private static void ClickLink(IRenderedComponent<App> app, string text)
-        => app.FindAll("a").First(a => a.TextContent == text).Click();
-
     [Fact]
     public void AnEffectPageShowsItsRows()
     {
-        var app = Open("Burning", "Burning");
+        var app = Open("Burning");
         foreach (var text in new[] { "fire damage", "Fire, Spell", "12", "Stacks", "Flames", "Ouch, hot!", "Debuff" })
             Assert.Contains(text, app.Markup);
         Assert.Contains("title=\"Icon #401\"", app.Markup);
@@ -34,7 +20,7 @@ public class OthersTests : AppTestContext
     [Fact]
     public void AnAttributePageShowsItsRowsAndThePowersThatUseIt()
     {
-        var app = Open("Fire Damage Boost", "Fire Damage Boost");
+        var app = Open("Fire Damage Boost");
         foreach (var text in new[] { "Adds to the damage of fire attacks.", "As Integer", "If Not Zero", "icons/icon_1204.png" })
             Assert.Contains(text, app.Markup);
         ClickLink(app, "Of Flames");
@@ -44,7 +30,7 @@ public class OthersTests : AppTestContext
     [Fact]
     public void APowerTierLinksToItsAttributeAndSkill()
     {
-        var app = Open("Of Flames", "Of Flames");
+        var app = Open("Of Flames");
         foreach (var text in new[] { "Main Hand, Ring", "Blazing", "Fire spells leave the ground burning.", "Rarity Uncommon", "Required=" })
             Assert.Contains(text, app.Markup);
         ClickLink(app, "Fire Damage Boost +8");
@@ -99,7 +85,7 @@ public class OthersTests : AppTestContext
     [Fact]
     public void AVaultPageShowsItsSlotsAndListsTheItemsItTakes()
     {
-        var app = Open("Frozen Lake Vault", "Frozen Lake Vault");
+        var app = Open("Frozen Lake Vault");
         foreach (var text in new[] { "Must be Warden", "Small Event", "Large Event", "30" })
             Assert.Contains(text, app.Markup);
 

@@ -5,17 +5,6 @@ namespace PgSearch.Tests;
 
 public class QuestsTests : AppTestContext
 {
-    private IRenderedComponent<App> OpenQuest(string name)
-    {
-        var app = RenderApp();
-        var box = app.Find("input[type=text]");
-        box.Input(name);
-        box.KeyDown("Enter");
-        app.WaitForAssertion(() => Assert.True(MainWindowOf(app).IsSearchInitialized));
-        app.FindAll("[role=option]").First(o => o.TextContent.Contains(name)).Click();
-        return app;
-    }
-
     private static List<string> PopupEntries(IRenderedComponent<App> app, string header)
     {
         app.FindAll("button").First(b => b.TextContent == header + " \u25BE").Click();
@@ -28,14 +17,14 @@ public class QuestsTests : AppTestContext
     [Fact]
     public void AQuestPageShowsItsRowsAndItsLinksOpenTheirObjects()
     {
-        var app = OpenQuest("Goblin Trouble");
+        var app = Open("Goblin Trouble");
         var window = MainWindowOf(app);
         foreach (var text in new[] { "Comfortable", "Full Moon", "Marna shows you how to bash", "Combat XP", "Main Story", "Marna thanks you warmly." })
             Assert.Contains(text, app.Markup);
 
         foreach (var link in new[] { "Ice Sword", "Sword", "Forge Ice Sword", "Ice Spear", "Goblin Slayer", "Goblin Tales", "Regeneration", "Ice for the Smith" })
         {
-            app.FindAll("a").First(a => a.TextContent == link).Click();
+            ClickLink(app, link);
             Assert.Equal(link, window.SelectedResult.ObjectName);
             window.BackwardCommand.Execute(null);
         }
@@ -44,26 +33,26 @@ public class QuestsTests : AppTestContext
     [Fact]
     public void OrComesBeforeEachAlternativeButTheFirst()
     {
-        var app = OpenQuest("Goblin Trouble");
+        var app = Open("Goblin Trouble");
         Assert.Equal(2, Texts(app, "or").Count);
     }
 
     [Fact]
     public void AStackSizeShowsOnlyAboveOneAndAReuseTimeReadsAsAnInterval()
     {
-        var app = OpenQuest("Goblin Trouble");
+        var app = Open("Goblin Trouble");
         string RewardOf(string item) => app.FindAll("a").First(a => a.TextContent == item).ParentElement!.ParentElement!.TextContent.Replace(" ", "").Replace("\n", "");
         Assert.Equal("Item:Apple(x5)", RewardOf("Apple"));
         Assert.Equal("Item:IceSword", RewardOf("Ice Sword"));
 
-        app = OpenQuest("Ice for the Smith");
+        app = Open("Ice for the Smith");
         Assert.Contains("1 d 2 h", app.Markup);
     }
 
     [Fact]
     public void ObjectivesShowInTheirQuestAndAPopupEntryOpensItsObject()
     {
-        var app = OpenQuest("Goblin Trouble");
+        var app = Open("Goblin Trouble");
         foreach (var text in new[] { "Bring the ears to Marna", "Marna the Smith", "8 PM", "Off Hand", "Must complete previous objectives first" })
             Assert.Contains(text, app.Markup);
 
@@ -75,12 +64,12 @@ public class QuestsTests : AppTestContext
     [Fact]
     public void AKeywordOrFlagThatNothingCarriesShowsAsTextWithoutPopup()
     {
-        var app = OpenQuest("Goblin Trouble");
+        var app = Open("Goblin Trouble");
         Assert.Single(Texts(app, "Shield"));
         Assert.DoesNotContain(app.FindAll("button"), b => b.TextContent.StartsWith("Shield"));
         Assert.Equal(2, app.FindAll("button").Count(b => b.TextContent == " \u25BE"));
 
-        app = OpenQuest("Ice for the Smith");
+        app = Open("Ice for the Smith");
         Assert.Single(Texts(app, "Freeze"));
         Assert.Equal(new[] { "Warm Glow" }, PopupEntries(app, "Regen"));
     }
@@ -88,14 +77,14 @@ public class QuestsTests : AppTestContext
     [Fact]
     public void PopupsListTheObjectsWithTheKeywordByName()
     {
-        Assert.Equal(new[] { "Forge Ice Sword", "Forge Iron Blade", "Forge Iron Dagger" }, PopupEntries(OpenQuest("Ice for the Smith"), "Forging"));
-        Assert.Equal(new[] { "Frost Nova", "Mending Light" }, PopupEntries(OpenQuest("Goblin Guild Hunt"), "Spell"));
+        Assert.Equal(new[] { "Forge Ice Sword", "Forge Iron Blade", "Forge Iron Dagger" }, PopupEntries(Open("Ice for the Smith"), "Forging"));
+        Assert.Equal(new[] { "Frost Nova", "Mending Light" }, PopupEntries(Open("Goblin Guild Hunt"), "Spell"));
     }
 
     [Fact]
     public void AFlagPopupListsTheQuestsThatSetAnyOfItsFlagsBeforehandOrAsReward()
     {
-        var app = OpenQuest("Goblin Trouble");
+        var app = Open("Goblin Trouble");
         var flags = app.FindAll("button").Where(b => b.TextContent == " \u25BE").ToList();
         flags[1].Click();
         Assert.Equal(new[] { "Goblin Trouble", "Ice for the Smith" }, app.Find(".popup").QuerySelectorAll("a").Select(a => a.TextContent));

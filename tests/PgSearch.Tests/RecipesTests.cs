@@ -10,29 +10,18 @@ public class RecipesTests : AppTestContext
 {
     private static readonly ValueList HiddenShown = new("hidden", "shown");
 
-    private IRenderedComponent<App> OpenRecipe(string name)
-    {
-        var app = RenderApp();
-        var box = app.Find("input[type=text]");
-        box.Input(name);
-        box.KeyDown("Enter");
-        app.WaitForAssertion(() => Assert.True(MainWindowOf(app).IsSearchInitialized));
-        app.FindAll("[role=option]").First(o => o.TextContent.Contains(name)).Click();
-        return app;
-    }
-
     private static object Convert(OneWayConverter converter, object value, object parameter = null)
         => converter.Convert(value, typeof(object), parameter, CultureInfo.InvariantCulture);
 
     [Fact]
     public void ARecipePageShowsItsRowsAndOpensItsItems()
     {
-        var app = OpenRecipe("Forge Ice Sword");
+        var app = Open("Forge Ice Sword");
         foreach (var text in new[] { "Level Required:", "50 (200 the first time)", "XP drops above level 40", "(x", "2.5", "% chance to obtain",
             "Attuned to crafter", "100 Gold", "1 h", "Training from", "Marna the Smith", "Hammering", "Ingredient Keywords:" })
             Assert.Contains(text, app.Markup);
 
-        app.FindAll("a").First(a => a.TextContent == "Iron Ingot").Click();
+        ClickLink(app, "Iron Ingot");
         Assert.Equal("Iron Ingot", MainWindowOf(app).SelectedResult.ObjectName);
         MainWindowOf(app).BackwardCommand.Execute(null);
         app.FindAll("button").First(b => b.TextContent.StartsWith("Any crystal")).Click();
@@ -43,7 +32,7 @@ public class RecipesTests : AppTestContext
     [Fact]
     public void EveryResultTypeShowsItsOwnText()
     {
-        var markup = OpenRecipe("Forge Ice Sword").Markup + OpenRecipe("Brew Healing Potion").Markup;
+        var markup = Open("Forge Ice Sword").Markup + Open("Brew Healing Potion").Markup;
         foreach (var text in new[]
         {
             "Craft", "Crafts equipment with level 3 treasure effects", "Enhances an item for the Main Hand slot", "Ice Damage", "Add mods to",
@@ -57,7 +46,7 @@ public class RecipesTests : AppTestContext
     [Fact]
     public void TheBrewKeywordPopupListsTheItemsOfTheKeyword()
     {
-        var app = OpenRecipe("Brew Healing Potion");
+        var app = Open("Brew Healing Potion");
         app.FindAll("button").First(b => b.TextContent.StartsWith("Ingredient")).Click();
         Assert.Equal(new[] { "Copper Wire", "Frost Crystal", "Goblin Ear", "Iron Ingot" }, app.FindAll(".popup a").Select(a => a.TextContent));
     }

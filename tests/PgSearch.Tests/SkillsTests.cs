@@ -11,12 +11,7 @@ public class SkillsTests : AppTestContext
     [Fact]
     public void ASkillPageShowsItsRowsAdvancementsAndXpTable()
     {
-        var app = RenderApp();
-        var box = app.Find("input[type=text]");
-        box.Input("Sword");
-        box.KeyDown("Enter");
-        app.WaitForAssertion(() => Assert.True(MainWindowOf(app).IsSearchInitialized));
-        app.FindAll("[role=option]").First(o => o.TextContent.Contains("Skill")).Click();
+        var app = Open("Sword", "Skill");
 
         foreach (var text in new[] { "Fighting with a blade", "Combat Skill:", "Metal, Sword", "Your sword arm feels stronger.", "Max Bonus Levels:",
             "Shield Bash", "Forge Ice Sword", "Max Health +10", "(Dwarf only)", "Level cap raised to 30 for" })
@@ -28,7 +23,7 @@ public class SkillsTests : AppTestContext
         Assert.Contains("XP to reach", app.Markup);
         Assert.Contains("5500", app.Find(".popup").TextContent);
 
-        app.FindAll("a").First(a => a.TextContent == "Max Health +10").Click();
+        ClickLink(app, "Max Health +10");
         Assert.Equal("Max Health", MainWindowOf(app).SelectedResult.ObjectName);
     }
 
