@@ -78,7 +78,7 @@ namespace PgObjects
                 bodyBuilder.AddContent(3, Body);
 
                 bodyBuilder.OpenComponent<StackPanel>(4);
-                bodyBuilder.AddAttribute(5, "Orientation", WpfLayout.Blazor.Orientation.Vertical);
+                bodyBuilder.AddAttribute(5, "Orientation", WpfLayout.Blazor.Orientation.Horizontal);
                 // Ids identify each element within the layout and are numbered across all the
                 // requirement layouts, so a new element needs an unused number.
                 bodyBuilder.AddAttribute(6, "Id", 488);
@@ -114,7 +114,7 @@ namespace PgObjects
                     panelBuilder.AddAttribute(23, "ChildContent", (RenderFragment)(contentBuilder =>
                     {
                         contentBuilder.OpenComponent<StackPanel>(24);
-                        contentBuilder.AddAttribute(25, "Orientation", WpfLayout.Blazor.Orientation.Vertical);
+                        contentBuilder.AddAttribute(25, "Orientation", WpfLayout.Blazor.Orientation.Horizontal);
                         contentBuilder.AddAttribute(26, "Id", 491);
                         // When RawMinCount is null the whole "(Min n)" group is collapsed; any
                         // value, zero included, shows it.
