@@ -73,7 +73,7 @@ namespace PgObjects
                 bodyBuilder.AddContent(3, Body);
 
                 bodyBuilder.OpenComponent<StackPanel>(4);
-                bodyBuilder.AddAttribute(5, "Orientation", WpfLayout.Blazor.Orientation.Vertical);
+                bodyBuilder.AddAttribute(5, "Orientation", WpfLayout.Blazor.Orientation.Horizontal);
                 bodyBuilder.AddAttribute(6, "Id", 495);
                 bodyBuilder.AddAttribute(7, "ChildContent", (RenderFragment)(panelBuilder =>
                 {
@@ -121,7 +121,7 @@ namespace PgObjects
                     panelBuilder.AddAttribute(28, "ChildContent", (RenderFragment)(contentBuilder =>
                     {
                         contentBuilder.OpenComponent<StackPanel>(29);
-                        contentBuilder.AddAttribute(30, "Orientation", WpfLayout.Blazor.Orientation.Vertical);
+                        contentBuilder.AddAttribute(30, "Orientation", WpfLayout.Blazor.Orientation.Horizontal);
                         contentBuilder.AddAttribute(31, "Id", 499);
                         // A null RawMinCount collapses the "(Min n)" group; zero still shows it.
                         contentBuilder.AddAttribute(32, "VisibilityBinding", "{Binding Path=RawMinCount, Converter=convNullToObject, ConverterParameter={StaticResource CollapsedVisible}}");
