@@ -99,7 +99,7 @@ namespace PgObjects
                     wrap.AddAttribute(9, "ChildContent", (RenderFragment)(item =>
                     {
                         item.OpenComponent<StackPanelElement>(10);
-                        item.AddAttribute(11, "Orientation", WpfLayout.Blazor.Orientation.Vertical);
+                        item.AddAttribute(11, "Orientation", WpfLayout.Blazor.Orientation.Horizontal);
                         item.AddAttribute(12, "Id", 2009);
                         item.AddAttribute(13, "Margin", "0,0,5,0");
                         item.AddAttribute(14, "ChildContent", (RenderFragment)(stack =>
@@ -136,7 +136,7 @@ namespace PgObjects
                     wrap.AddAttribute(29, "ChildContent", (RenderFragment)(item =>
                     {
                         item.OpenComponent<StackPanelElement>(30);
-                        item.AddAttribute(31, "Orientation", WpfLayout.Blazor.Orientation.Vertical);
+                        item.AddAttribute(31, "Orientation", WpfLayout.Blazor.Orientation.Horizontal);
                         item.AddAttribute(32, "Id", 2012);
                         // The count group is hidden unless RawNumber is greater than one, so a
                         // requirement of one item shows only the description; Number supplies the
