@@ -8,7 +8,7 @@ using System.Windows.Documents;
 namespace PgObjects;
 
 /// <summary>
-/// Layout for an extracted augment: "Extract", a vertical level range, the augment name, "with",
+/// Layout for an extracted augment: "Extract", an inline level range, the augment name, "with",
 /// and a link to the skill, all in one wrap panel.
 /// </summary>
 public class PgRecipeResultExtractAugmentLayout0 : LayoutComponentBase, ILayout, IFrameworkElementParent
@@ -90,10 +90,9 @@ public class PgRecipeResultExtractAugmentLayout0 : LayoutComponentBase, ILayout,
                 panel.AddAttribute(16, "ChildContent", (RenderFragment)(item =>
                 {
                     item.OpenComponent<StackPanelElement>(17);
-                    // A vertical stack puts "Level", the minimum, the dash and the maximum one
-                    // under another; for levels 10 and 20 it shows Level, 10, -, 20 as separate
-                    // rows.
-                    item.AddAttribute(18, "Orientation", WpfLayout.Blazor.Orientation.Vertical);
+                    // A horizontal stack puts "Level", the minimum, the dash and the maximum on
+                    // one row; for levels 10 and 20 it shows Level 10-20.
+                    item.AddAttribute(18, "Orientation", WpfLayout.Blazor.Orientation.Horizontal);
                     item.AddAttribute(19, "Id", 3025);
                     item.AddAttribute(20, "Margin", "0,0,5,0");
                     item.AddAttribute(21, "ChildContent", (RenderFragment)(stack =>
