@@ -99,7 +99,7 @@ namespace PgObjects
                     wrap.AddAttribute(9, "ChildContent", (RenderFragment)(item =>
                     {
                         item.OpenComponent<StackPanelElement>(10);
-                        item.AddAttribute(11, "Orientation", WpfLayout.Blazor.Orientation.Vertical);
+                        item.AddAttribute(11, "Orientation", WpfLayout.Blazor.Orientation.Horizontal);
                         item.AddAttribute(12, "Id", 1974);
                         item.AddAttribute(13, "Margin", "0,0,5,0");
                         item.AddAttribute(14, "ChildContent", (RenderFragment)(stack =>
@@ -136,7 +136,7 @@ namespace PgObjects
                     wrap.AddAttribute(29, "ChildContent", (RenderFragment)(item =>
                     {
                         item.OpenComponent<StackPanelElement>(30);
-                        item.AddAttribute(31, "Orientation", WpfLayout.Blazor.Orientation.Vertical);
+                        item.AddAttribute(31, "Orientation", WpfLayout.Blazor.Orientation.Horizontal);
                         item.AddAttribute(32, "Id", 1977);
                         // Visibility depends on RawNumber, not the displayed Number, and the group
                         // shows only when the requirement exceeds one; a single required item
@@ -149,8 +149,8 @@ namespace PgObjects
                             stack.AddAttribute(37, "ChildContent", (RenderFragment)(cell =>
                             {
                                 cell.OpenComponent<TextBlock>(38);
-                                // The bracket, count and closing bracket are separate stacked
-                                // cells; a Number of 5 reads as "(x5)".
+                                // The bracket, count and closing bracket are separate cells in one
+                                // row; a Number of 5 reads as "(x5)".
                                 cell.AddAttribute(39, "Text", "(x");
                                 cell.AddAttribute(40, "Id", 1978);
                                 cell.CloseComponent();
@@ -188,7 +188,7 @@ namespace PgObjects
                         // The item link is wrapped in its own bracket cells so the parentheses
                         // stay attached to the name when the wrap panel breaks lines.
                         item.OpenComponent<StackPanelElement>(57);
-                        item.AddAttribute(58, "Orientation", WpfLayout.Blazor.Orientation.Vertical);
+                        item.AddAttribute(58, "Orientation", WpfLayout.Blazor.Orientation.Horizontal);
                         item.AddAttribute(59, "Id", 1981);
                         item.AddAttribute(60, "ChildContent", (RenderFragment)(stack =>
                         {
