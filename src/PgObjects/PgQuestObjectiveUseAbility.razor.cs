@@ -81,13 +81,13 @@ public class PgQuestObjectiveUseAbilityLayout1 : LayoutComponentBase, ILayout, I
                 QuestObjectiveLayoutBuilder.AddWrapItem(wrap, 8, item =>
                 {
                     item.OpenComponent<StackPanelElement>(10);
-                    item.AddAttribute(11, "Orientation", WpfLayout.Blazor.Orientation.Vertical);
+                    item.AddAttribute(11, "Orientation", WpfLayout.Blazor.Orientation.Horizontal);
                     item.AddAttribute(12, "Id", 2372);
                     item.AddAttribute(13, "Margin", "0,0,5,0");
                     item.AddAttribute(14, "ChildContent", (RenderFragment)(stack =>
                     {
-                        // The bullet and the description stack vertically, with the description
-                        // below the bullet.
+                        // The bullet and the description sit in one row, with the description
+                        // after the bullet.
                         QuestObjectiveLayoutBuilder.AddStackItem(stack, 15, cell => QuestObjectiveLayoutBuilder.AddTextBlock(cell, 17, "Text", "•", 2373, margin: "0,0,2,0"));
                         stack.AddMarkupContent(21, "\r\n            ");
                         QuestObjectiveLayoutBuilder.AddStackItem(stack, 22, cell => QuestObjectiveLayoutBuilder.AddTextBlock(cell, 24, "TextBinding", "{Binding Path=Description}", 2374));
@@ -181,7 +181,7 @@ public class PgQuestObjectiveUseAbilityOnTargetsLayout0 : LayoutComponentBase, I
                 QuestObjectiveLayoutBuilder.AddWrapItem(wrap, 8, item =>
                 {
                     item.OpenComponent<StackPanelElement>(10);
-                    item.AddAttribute(11, "Orientation", WpfLayout.Blazor.Orientation.Vertical);
+                    item.AddAttribute(11, "Orientation", WpfLayout.Blazor.Orientation.Horizontal);
                     item.AddAttribute(12, "Id", 2380);
                     item.AddAttribute(13, "Margin", "0,0,5,0");
                     item.AddAttribute(14, "ChildContent", (RenderFragment)(stack =>
