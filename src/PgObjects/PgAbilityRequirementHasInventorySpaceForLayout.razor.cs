@@ -68,7 +68,7 @@ namespace PgObjects
                 bodyBuilder.AddContent(3, Body);
 
                 bodyBuilder.OpenComponent<StackPanel>(4);
-                bodyBuilder.AddAttribute(5, "Orientation", WpfLayout.Blazor.Orientation.Vertical);
+                bodyBuilder.AddAttribute(5, "Orientation", WpfLayout.Blazor.Orientation.Horizontal);
                 bodyBuilder.AddAttribute(6, "Id", 504);
                 bodyBuilder.AddAttribute(7, "ChildContent", (RenderFragment)(panelBuilder =>
                 {
