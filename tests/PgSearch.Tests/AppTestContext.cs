@@ -43,4 +43,8 @@ public abstract class AppTestContext : BunitContext
 
     protected static void ClickLink(IRenderedComponent<App> app, string text)
         => app.FindAll("a").First(a => a.TextContent == text).Click();
+
+    /// <summary>Whether the stack panel that holds the cell with this text lays its cells out in one row.</summary>
+    protected static bool InOneRow(IRenderedComponent<App> app, string text)
+        => app.FindAll("div").Single(d => d.ChildElementCount == 0 && d.TextContent == text).ParentElement!.ParentElement!.GetAttribute("style")!.Contains("flex-direction:row;");
 }

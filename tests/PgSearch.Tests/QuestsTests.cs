@@ -62,6 +62,13 @@ public class QuestsTests : AppTestContext
     }
 
     [Fact]
+    public void AnObjectivesBulletStandsBesideItsDescription()
+    {
+        Assert.True(InOneRow(Open("Ice for the Smith"), "Have an iron ingot"));
+        Assert.True(InOneRow(Open("Goblin Trouble"), "Chill the goblin guards"));
+    }
+
+    [Fact]
     public void AKeywordOrFlagThatNothingCarriesShowsAsTextWithoutPopup()
     {
         var app = Open("Goblin Trouble");

@@ -44,6 +44,10 @@ public class RecipesTests : AppTestContext
     }
 
     [Fact]
+    public void AnExtractedAugmentsLevelRangeReadsAsOneRow()
+        => Assert.True(InOneRow(Open("Forge Ice Sword"), "Level"));
+
+    [Fact]
     public void TheBrewKeywordPopupListsTheItemsOfTheKeyword()
     {
         var app = Open("Brew Healing Potion");
