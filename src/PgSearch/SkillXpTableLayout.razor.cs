@@ -1,234 +1,223 @@
-using System.Windows;
-using System.Windows.Controls;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using WpfLayout.Blazor;
 
 namespace PgSearch
 {
     /// <summary>
-    /// Hosts the skill XP table: a bordered, height-capped scroll area holding a header grid docked
-    /// on top and an items list that fills the rest.
+    /// https://dotnet.microsoft.com/en-us/learn/aspnet/blazor-tutorial/components-data-binding
+    /// https://learn.microsoft.com/en-us/aspnet/core/blazor/data-binding?view=aspnetcore-7.0
+    /// https://learn.microsoft.com/en-us/aspnet/core/blazor/components/integrate-third-party-components?view=aspnetcore-7.0#receive-a-reference-to-components
+    /// https://blazor-university.com/component-model/referencing-other-components/
+    /// https://blazor-university.com/component-model/referencing-other-components/multiple-references-of-the-same-type/
     /// </summary>
-    public class SkillXpTableLayout1 : LayoutComponentBase, ILayout, IFrameworkElementParent
+    public class SkillXpTableLayout : LayoutComponentBase, IDataTemplateHost
     {
-        protected override void OnInitialized()
-        {
-            // DataContext is filled here, before base.OnInitialized, so it is set by the time the
-            // component's initialization and first render run.
-            BindingTree.InitLayout(this, out object context);
-            DataContext = context;
-
-            base.OnInitialized();
-        }
-
-        public void SetParent(ILayoutParent parent)
-        {
-            Parent = parent;
-        }
-
         /// <summary>
-        /// The layout is attached to its parent only once, after the first render, so the render
-        /// tree it built exists when the parent receives it.
+        /// The header fill is shared by the header border and every header cell so they read as one
+        /// band.
         /// </summary>
-        protected override void OnAfterRender(bool firstRender)
-        {
-            base.OnAfterRender(firstRender);
-
-            if (firstRender)
-            {
-                Parent?.SetAttachedLayout(this);
-            }
-        }
-
-        public ILayoutParent Parent { get; private set; }
-        public object DataContext { get; private set; }
-        public PanelElement RootPanel { get; private set; }
+        private const string HeaderBackground = "#D3D3D3FF";
+        /// <summary>
+        /// One line colour serves the outer border, the header underline and the column dividers.
+        /// </summary>
+        private const string LineColor = "#A9A9A9FF";
 
         /// <summary>
-        /// This layout exposes no named children, so every lookup misses and the out value is null.
+        /// Holds whatever element was last handed to AddChild; it stays unset until the first child
+        /// registers.
+        /// </summary>
+        public FrameworkElement Root { get; private set; }
+
+        /// <summary>
+        /// Always reports no match and sets the out value to null, so callers must check the result
+        /// before using the child.
         /// </summary>
         public bool FindChildByName(string name, out FrameworkElement child)
         {
-            child = null;
+            child = null!;
             return false;
         }
 
-        /// <summary>
-        /// The cast yields null for a child that is not a PanelElement, which clears any root panel
-        /// set earlier; the last child added wins.
-        /// </summary>
         public void AddChild(FrameworkElement child)
         {
-            RootPanel = child as PanelElement;
+            Root = child;
+        }
+
+        public void NotifyChildVisibilityChanged(FrameworkElement child, bool force)
+        {
         }
 
         public void NotifyChildLoaded(FrameworkElement child)
         {
-            Parent?.NotifyLayoutLoaded(this);
+            // Forwards the load to the parent template host; when Parent is null the notice is
+            // dropped.
+            Parent?.NotifyTemplateLoaded(this);
         }
 
-        /// <summary>
-        /// The layout cascades itself so nested elements can find it, then renders Body ahead of
-        /// its own border.
-        /// </summary>
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
-            builder.OpenComponent<CascadingValue<SkillXpTableLayout1>>(0);
+            builder.OpenComponent<CascadingValue<SkillXpTableLayout>>(0);
             builder.AddAttribute(1, "Value", this);
             builder.AddAttribute(2, "ChildContent", (RenderFragment)(content =>
             {
                 content.AddContent(3, Body);
-                content.OpenComponent<BorderElement>(4);
-                content.AddAttribute(5, "BackgroundColor", "#FFFFFFFF");
-                content.AddAttribute(6, "BorderBrushColor", "#A9A9A9FF");
-                content.AddAttribute(7, "BorderThickness", "1,1,1,1");
-                // The Id values are fixed numbers, each used by one element across both layouts;
-                // reusing one for another element is best avoided.
-                content.AddAttribute(8, "Id", 423);
-                content.AddAttribute(9, "ChildContent", Wrap<BorderContent>(BuildScrollViewer));
+                content.AddMarkupContent(4, "\r\n\r\n");
+                content.OpenComponent<Border>(5);
+                content.AddAttribute(6, "BackgroundColor", "#FFFFFFFF");
+                content.AddAttribute(7, "BorderBrushColor", LineColor);
+                content.AddAttribute(8, "BorderThickness", new Thickness(1));
+                content.AddAttribute(9, "Id", 203);
+                content.AddAttribute(10, "ChildContent", (RenderFragment)(border =>
+                {
+                    border.OpenComponent<ScrollViewer>(0);
+                    border.AddAttribute(1, "Id", 204);
+                    // The table is shown in a fixed 250 by 400 box, and rows past that height
+                    // scroll.
+                    border.AddAttribute(2, "Dimension", new Dimension(250, 400));
+                    border.AddAttribute(3, "ChildContent", (RenderFragment)(scroll =>
+                    {
+                        scroll.OpenComponent<DockPanel>(0);
+                        scroll.AddAttribute(1, "Id", 205);
+                        scroll.AddAttribute(2, "ChildContent", (RenderFragment)BuildDockContent);
+                        scroll.CloseComponent();
+                    }));
+                    border.CloseComponent();
+                }));
                 content.CloseComponent();
             }));
             builder.CloseComponent();
         }
 
-        private static void BuildScrollViewer(RenderTreeBuilder builder)
+        /// <summary>
+        /// Docks the header at the top and lets the row list fill the rest of the panel.
+        /// </summary>
+        private static void BuildDockContent(RenderTreeBuilder dock)
         {
-            builder.OpenComponent<ScrollViewerElement>(0);
-            builder.AddAttribute(1, "Id", 424);
-            // Caps the list at 400 units tall so long tables scroll inside the viewer instead of
-            // stretching the page.
-            builder.AddAttribute(2, "MaxHeight", 400d);
-            builder.AddAttribute(3, "ChildContent", Wrap<ScrollViewerContent>(BuildDockPanel));
-            builder.CloseComponent();
-        }
-
-        private static void BuildDockPanel(RenderTreeBuilder builder)
-        {
-            builder.OpenComponent<DockPanelElement>(0);
-            builder.AddAttribute(1, "Id", 425);
-            builder.AddAttribute(2, "ChildContent", (RenderFragment)(dock =>
+            dock.OpenComponent<DockPanelContent>(0);
+            dock.AddAttribute(1, "Dock", "Top");
+            dock.AddAttribute(2, "ChildContent", (RenderFragment)(top =>
             {
-                dock.OpenComponent<DockPanelContent>(0);
-                dock.AddAttribute(1, "Dock", "Top");
-                dock.AddAttribute(2, "ChildContent", Wrap<DockPanelContainer>(BuildHeader));
-                dock.CloseComponent();
+                top.OpenComponent<DockPanelContainer>(0);
+                top.AddAttribute(1, "ChildContent", (RenderFragment)BuildHeader);
+                top.CloseComponent();
 
-                // The list is the dock's last child, marked IsLast with Dock None, so it takes
-                // whatever space the top-docked header leaves.
-                dock.OpenComponent<DockPanelContent>(3);
-                dock.AddAttribute(4, "Dock", "None");
-                dock.AddAttribute(5, "ChildContent", (RenderFragment)(container =>
+                // Sequence numbers 2 to 4 carry on from the container above so the two siblings
+                // keep distinct positions.
+                top.OpenComponent<DockPanelContent>(2);
+                top.AddAttribute(3, "Dock", "None");
+                top.AddAttribute(4, "ChildContent", (RenderFragment)(rest =>
                 {
-                    container.OpenComponent<DockPanelContainer>(0);
-                    container.AddAttribute(1, "IsLast", true);
-                    container.AddAttribute(2, "ChildContent", (RenderFragment)BuildXpList);
-                    container.CloseComponent();
+                    rest.OpenComponent<DockPanelContainer>(0);
+                    // Marks this as the last dock child, so it takes the space the header leaves.
+                    rest.AddAttribute(1, "IsLast", true);
+                    rest.AddAttribute(2, "ChildContent", (RenderFragment)(container =>
+                    {
+                        container.OpenComponent<ItemsControlElement<object>>(0);
+                        // Each entry of XpTable.XpAmountList becomes one row; an empty list shows
+                        // only the header.
+                        container.AddAttribute(1, "ItemsSourceBinding", "{Binding Path=XpTable.XpAmountList}");
+                        // Rows use the template registered as XpTemplate, whose columns must line
+                        // up with the header below.
+                        container.AddAttribute(2, "ItemTemplateKey", "XpTemplate");
+                        container.AddAttribute(3, "Id", 214);
+                        container.AddAttribute(4, "ChildContent", (RenderFragment)(items =>
+                        {
+                            items.OpenComponent<ItemsControlContent<object>>(0);
+                            items.CloseComponent();
+                        }));
+                        container.CloseComponent();
+                    }));
+                    rest.CloseComponent();
                 }));
-                dock.CloseComponent();
+                top.CloseComponent();
             }));
-            builder.CloseComponent();
+            dock.CloseComponent();
         }
 
-        private static void BuildHeader(RenderTreeBuilder builder)
+        private static void BuildHeader(RenderTreeBuilder header)
         {
-            builder.OpenComponent<BorderElement>(0);
-            builder.AddAttribute(1, "BackgroundColor", "#D3D3D3FF");
-            builder.AddAttribute(2, "BorderBrushColor", "#A9A9A9FF");
-            builder.AddAttribute(3, "BorderThickness", "0,0,0,1");
-            builder.AddAttribute(4, "Id", 426);
-            builder.AddAttribute(5, "ChildContent", Wrap<BorderContent>(grid =>
+            header.OpenComponent<Border>(0);
+            header.AddAttribute(1, "BackgroundColor", HeaderBackground);
+            header.AddAttribute(2, "BorderBrushColor", LineColor);
+            // Only a bottom line is drawn, which separates the header from the rows.
+            header.AddAttribute(3, "BorderThickness", new Thickness(0, 0, 0, 1));
+            header.AddAttribute(4, "Id", 206);
+            header.AddAttribute(5, "ChildContent", (RenderFragment)(border =>
             {
-                grid.OpenComponent<GridElement>(0);
-                grid.AddAttribute(1, "Id", 427);
-                // Header widths are each 2 wider than the row template's 100, 50 and 80, matching
-                // the 1-unit right border on each header cell (0,0,1,0 thickness): 102 = 100 + 2.
-                // The trailing 1* column soaks up leftover width.
-                grid.AddAttribute(2, "ColumnDefinitions", (RenderFragment)(columns =>
+                border.OpenComponent<Grid>(0);
+                border.AddAttribute(1, "Id", 207);
+                border.AddAttribute(2, "ColumnDefinitions", (RenderFragment)(columns =>
                 {
-                    AddColumn(columns, 0, "102");
-                    AddColumn(columns, 2, "52");
-                    AddColumn(columns, 4, "82");
-                    AddColumn(columns, 6, "1*");
+                    // Each header width is the row width in XpTemplateLayout plus 2 (100, 50, 80),
+                    // so the headings sit over their columns.
+                    columns.AddContent(0, ColumnWidth("102"));
+                    columns.AddContent(1, ColumnWidth("52"));
+                    columns.AddContent(2, ColumnWidth("82"));
+                    // The star column takes any spare width, so the fixed columns keep their size
+                    // as the table widens.
+                    columns.AddContent(3, ColumnWidth("1*"));
                 }));
-                grid.AddAttribute(3, "Content", (RenderFragment)(cells =>
+                border.AddAttribute(3, "Content", (RenderFragment)(cells =>
                 {
-                    // Sequence numbers go 0, 3, 6 because each cell uses three in a row: its open
-                    // plus two attributes at +1 and +2.
-                    AddHeaderCell(cells, 0, 0, 428, 429, "XP to reach");
-                    AddHeaderCell(cells, 3, 1, 430, 431, "Level");
-                    AddHeaderCell(cells, 6, 2, 432, 433, "Total");
+                    // The ids pair up as border then text for each heading and must not clash with
+                    // other elements.
+                    cells.AddContent(0, HeaderCell(0, "XP to reach", 208, 209));
+                    cells.AddContent(1, HeaderCell(1, "Level", 210, 211));
+                    cells.AddContent(2, HeaderCell(2, "Total", 212, 213));
                 }));
-                grid.CloseComponent();
+                border.CloseComponent();
             }));
-            builder.CloseComponent();
+            header.CloseComponent();
         }
+
+        private static RenderFragment ColumnWidth(string width) => column =>
+        {
+            column.OpenComponent<WpfLayout.Blazor.ColumnDefinition>(0);
+            column.AddAttribute(1, "Width", width);
+            column.CloseComponent();
+        };
+
+        private static RenderFragment HeaderCell(int column, string text, int borderId, int textId) => cell =>
+        {
+            cell.OpenComponent<GridContent>(0);
+            cell.AddAttribute(1, "Column", column);
+            cell.AddAttribute(2, "ChildContent", (RenderFragment)(gridContent =>
+            {
+                gridContent.OpenComponent<Border>(0);
+                gridContent.AddAttribute(1, "BackgroundColor", HeaderBackground);
+                gridContent.AddAttribute(2, "BorderBrushColor", LineColor);
+                // A right-hand line alone gives a divider after each heading.
+                gridContent.AddAttribute(3, "BorderThickness", new Thickness(0, 0, 1, 0));
+                gridContent.AddAttribute(4, "Padding", new Thickness(0, 1, 0, 1));
+                gridContent.AddAttribute(5, "Id", borderId);
+                gridContent.AddAttribute(6, "ChildContent", (RenderFragment)(border =>
+                {
+                    border.OpenComponent<TextBlock>(0);
+                    border.AddAttribute(1, "TextInit", text);
+                    border.AddAttribute(2, "Id", textId);
+                    border.AddAttribute(3, "Alignment", new Alignment(WpfLayout.Blazor.HorizontalAlignment.Center, WpfLayout.Blazor.VerticalAlignment.Center));
+                    border.AddAttribute(4, "Margin", new Thickness(0, 1, 0, 1));
+                    border.CloseComponent();
+                }));
+                gridContent.CloseComponent();
+            }));
+            cell.CloseComponent();
+        };
 
         /// <summary>
-        /// Takes sequence and sequence + 1, so calls must be spaced by two to keep sequence numbers
-        /// distinct.
+        /// Filled in by the parent template host.
         /// </summary>
-        private static void AddColumn(RenderTreeBuilder builder, int sequence, string width)
-        {
-            builder.OpenComponent<WpfLayout.Blazor.ColumnDefinition>(sequence);
-            builder.AddAttribute(sequence + 1, "Width", width);
-            builder.CloseComponent();
-        }
-
-        private static void AddHeaderCell(RenderTreeBuilder builder, int sequence, int column, int borderId, int textId, string text)
-        {
-            builder.OpenComponent<GridContent>(sequence);
-            builder.AddAttribute(sequence + 1, "Column", column);
-            builder.AddAttribute(sequence + 2, "ChildContent", (RenderFragment)(cell =>
-            {
-                cell.OpenComponent<BorderElement>(0);
-                cell.AddAttribute(1, "BackgroundColor", "#D3D3D3FF");
-                cell.AddAttribute(2, "BorderBrushColor", "#A9A9A9FF");
-                cell.AddAttribute(3, "BorderThickness", "0,0,1,0");
-                cell.AddAttribute(4, "Id", borderId);
-                cell.AddAttribute(5, "ChildContent", Wrap<BorderContent>(label =>
-                {
-                    label.OpenComponent<TextBlock>(0);
-                    label.AddAttribute(1, "Text", text);
-                    label.AddAttribute(2, "Id", textId);
-                    label.AddAttribute(3, "HorizontalAlignment", WpfLayout.Blazor.HorizontalAlignment.Center);
-                    label.AddAttribute(4, "VerticalAlignment", WpfLayout.Blazor.VerticalAlignment.Center);
-                    label.AddAttribute(5, "Margin", "0,1,0,1");
-                    label.CloseComponent();
-                }));
-                cell.CloseComponent();
-            }));
-            builder.CloseComponent();
-        }
-
-        private static void BuildXpList(RenderTreeBuilder builder)
-        {
-            builder.OpenComponent<ItemsControlElement<object>>(0);
-            // Each row's data comes from XpTable.XpAmountList on the data context; the template is
-            // looked up by the name XpTemplate, so renaming the template breaks this link.
-            builder.AddAttribute(1, "ItemsSourceBinding", "{Binding Path=XpTable.XpAmountList}");
-            builder.AddAttribute(2, "ItemTemplate", "XpTemplate");
-            builder.AddAttribute(3, "Id", 434);
-            builder.AddAttribute(4, "ChildContent", (RenderFragment)(items =>
-            {
-                items.OpenComponent<ItemsControlContent<object>>(0);
-                items.CloseComponent();
-            }));
-            builder.CloseComponent();
-        }
-
-        /// <summary>
-        /// Places childContent inside a TComponent as its ChildContent, saving a nested lambda at
-        /// each wrapper level. Sequence numbers restart at 0 within each fragment.
-        /// </summary>
-        private static RenderFragment Wrap<TComponent>(RenderFragment childContent) where TComponent : IComponent
-        {
-            return builder =>
-            {
-                builder.OpenComponent<TComponent>(0);
-                builder.AddAttribute(1, "ChildContent", childContent);
-                builder.CloseComponent();
-            };
-        }
-    }
+        [Parameter]
+        public IDataTemplateParent Parent { get; set; } = null!;
+        [Parameter]
+        public object DataContext { get; set; } = null!;
+        [Parameter]
+        public object HostReference { get; set; } = null!;
+        [Parameter]
+        public int HostIndex { get; set; } = -1;
+    } 
 }

@@ -1,120 +1,119 @@
-using System.Windows;
-using System.Windows.Controls;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using WpfLayout.Blazor;
 
 namespace PgSearch
 {
     /// <summary>
-    /// Row template for the XP table: three centered columns bound to the item's Xp, Level and
-    /// TotalXp.
+    /// https://dotnet.microsoft.com/en-us/learn/aspnet/blazor-tutorial/components-data-binding
+    /// https://learn.microsoft.com/en-us/aspnet/core/blazor/data-binding?view=aspnetcore-7.0
+    /// https://learn.microsoft.com/en-us/aspnet/core/blazor/components/integrate-third-party-components?view=aspnetcore-7.0#receive-a-reference-to-components
+    /// https://blazor-university.com/component-model/referencing-other-components/
+    /// https://blazor-university.com/component-model/referencing-other-components/multiple-references-of-the-same-type/
     /// </summary>
-    public class XpTemplateLayout0 : LayoutComponentBase, ILayout, IFrameworkElementParent
+    public class XpTemplateLayout : LayoutComponentBase, IDataTemplateHost
     {
-        protected override void OnInitialized()
-        {
-            // DataContext comes from BindingTree; for a templated row it is presumably the current
-            // list item, which the bindings below read.
-            BindingTree.InitLayout(this, out object context);
-            DataContext = context;
-
-            base.OnInitialized();
-        }
-
-        public void SetParent(ILayoutParent parent)
-        {
-            Parent = parent;
-        }
-
-        protected override void OnAfterRender(bool firstRender)
-        {
-            base.OnAfterRender(firstRender);
-
-            if (firstRender)
-            {
-                Parent?.SetAttachedLayout(this);
-            }
-        }
-
-        public ILayoutParent Parent { get; private set; }
-        public object DataContext { get; private set; }
-        public PanelElement RootPanel { get; private set; }
+        /// <summary>
+        /// Holds whatever element was last handed to AddChild; it stays unset until the first child
+        /// registers.
+        /// </summary>
+        public FrameworkElement Root { get; private set; }
 
         /// <summary>
-        /// No named children are exposed, so every lookup fails with a null child.
+        /// Always reports no match and sets the out value to null, so callers must check the result
+        /// before using the child.
         /// </summary>
         public bool FindChildByName(string name, out FrameworkElement child)
         {
-            child = null;
+            child = null!;
             return false;
         }
 
         public void AddChild(FrameworkElement child)
         {
-            // A child that is not a PanelElement leaves RootPanel null.
-            RootPanel = child as PanelElement;
+            Root = child;
+        }
+
+        public void NotifyChildVisibilityChanged(FrameworkElement child, bool force)
+        {
         }
 
         public void NotifyChildLoaded(FrameworkElement child)
         {
-            Parent?.NotifyLayoutLoaded(this);
+            // Forwards the load to the parent template host; when Parent is null the notice is
+            // dropped.
+            Parent?.NotifyTemplateLoaded(this);
         }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
-            builder.OpenComponent<CascadingValue<XpTemplateLayout0>>(0);
+            builder.OpenComponent<CascadingValue<XpTemplateLayout>>(0);
             builder.AddAttribute(1, "Value", this);
             builder.AddAttribute(2, "ChildContent", (RenderFragment)(content =>
             {
                 content.AddContent(3, Body);
-                content.OpenComponent<GridElement>(4);
-                content.AddAttribute(5, "Id", 441);
-                content.AddAttribute(6, "HorizontalAlignment", WpfLayout.Blazor.HorizontalAlignment.Center);
-                content.AddAttribute(7, "ColumnDefinitions", (RenderFragment)(columns =>
+                content.AddMarkupContent(4, "\r\n\r\n");
+                // One instance renders one table row, bound to a single entry of the XP list.
+                content.OpenComponent<Grid>(5);
+                content.AddAttribute(6, "Id", 199);
+                // Centring keeps the row's 230 units of fixed columns in the middle rather than
+                // stretched across the width.
+                content.AddAttribute(7, "Alignment", new Alignment(WpfLayout.Blazor.HorizontalAlignment.Center, WpfLayout.Blazor.VerticalAlignment.Stretch));
+                content.AddAttribute(8, "ColumnDefinitions", (RenderFragment)(columns =>
                 {
-                    // Widths must stay aligned with the header columns in the table layout, which
-                    // are each 2 wider to allow for the header cells' borders.
-                    AddColumn(columns, 0, "100");
-                    AddColumn(columns, 2, "50");
-                    AddColumn(columns, 4, "80");
+                    // These widths are 2 less than the header columns in SkillXpTableLayout, so
+                    // change both together.
+                    columns.AddContent(0, ColumnWidth("100"));
+                    columns.AddContent(1, ColumnWidth("50"));
+                    columns.AddContent(2, ColumnWidth("80"));
                 }));
-                content.AddAttribute(8, "Content", (RenderFragment)(cells =>
+                content.AddAttribute(9, "Content", (RenderFragment)(cells =>
                 {
-                    // Each bound cell uses sequence numbers s, s + 1 and s + 2, hence the spacing
-                    // of 0, 3 and 6.
-                    AddBoundCell(cells, 0, 0, 442, "{Binding Path=Xp}");
-                    AddBoundCell(cells, 3, 1, 443, "{Binding Path=Level}");
-                    AddBoundCell(cells, 6, 2, 444, "{Binding Path=TotalXp}");
+                    // The cell order matches the headings: XP to reach, level, then running total.
+                    cells.AddContent(0, BoundCell(0, "{Binding Path=Xp}", 200));
+                    cells.AddContent(1, BoundCell(1, "{Binding Path=Level}", 201));
+                    cells.AddContent(2, BoundCell(2, "{Binding Path=TotalXp}", 202));
                 }));
                 content.CloseComponent();
             }));
             builder.CloseComponent();
         }
 
-        private static void AddColumn(RenderTreeBuilder builder, int sequence, string width)
+        private static RenderFragment ColumnWidth(string width) => column =>
         {
-            builder.OpenComponent<WpfLayout.Blazor.ColumnDefinition>(sequence);
-            builder.AddAttribute(sequence + 1, "Width", width);
-            builder.CloseComponent();
-        }
+            column.OpenComponent<WpfLayout.Blazor.ColumnDefinition>(0);
+            column.AddAttribute(1, "Width", width);
+            column.CloseComponent();
+        };
 
         /// <summary>
-        /// The binding string is passed through unchanged as TextBinding; its path is resolved
-        /// against the row's data context.
+        /// Places a text cell bound by the given path in a grid column; the id must be unique
+        /// within the template.
         /// </summary>
-        private static void AddBoundCell(RenderTreeBuilder builder, int sequence, int column, int textId, string binding)
+        private static RenderFragment BoundCell(int column, string binding, int id) => cell =>
         {
-            builder.OpenComponent<GridContent>(sequence);
-            builder.AddAttribute(sequence + 1, "Column", column);
-            builder.AddAttribute(sequence + 2, "ChildContent", (RenderFragment)(cell =>
+            cell.OpenComponent<GridContent>(0);
+            cell.AddAttribute(1, "Column", column);
+            cell.AddAttribute(2, "ChildContent", (RenderFragment)(gridContent =>
             {
-                cell.OpenComponent<TextBlock>(0);
-                cell.AddAttribute(1, "TextBinding", binding);
-                cell.AddAttribute(2, "Id", textId);
-                cell.CloseComponent();
+                gridContent.OpenComponent<TextBlock>(0);
+                gridContent.AddAttribute(1, "TextBinding", binding);
+                gridContent.AddAttribute(2, "Id", id);
+                gridContent.CloseComponent();
             }));
-            builder.CloseComponent();
-        }
-    }
+            cell.CloseComponent();
+        };
+
+        [Parameter]
+        public IDataTemplateParent Parent { get; set; } = null!;
+        [Parameter]
+        public object DataContext { get; set; } = null!;
+        [Parameter]
+        public object HostReference { get; set; } = null!;
+        [Parameter]
+        public int HostIndex { get; set; } = -1;
+    } 
 }
