@@ -17,7 +17,7 @@ namespace System.Windows
         private static readonly Dictionary<Type, Dictionary<string, PropertyInfo>> ParameterTables = new();
         private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<IFrameworkElementParent, FrameworkElement> RootElements = new();
         private INotifyPropertyChanged observed;
-        private bool loaded;
+        private bool added;
 
         [CascadingParameter] public IFrameworkElementParent Layout { get; set; }
 
@@ -101,9 +101,9 @@ namespace System.Windows
                     observed.PropertyChanged += OnDataContextChanged;
             }
             // The first element of a layout is its root: the layout hears of it once added and once loaded.
-            if (!loaded)
+            if (!added)
             {
-                loaded = true;
+                added = true;
                 if (Layout != null && RootElements.TryAdd(Layout, this))
                     Layout.AddChild(this);
             }
