@@ -50,8 +50,7 @@ public class NavigationTests : AppTestContext
     {
         var app = SearchFor("Goblin");
         var window = MainWindowOf(app);
-        var options = app.FindAll("[role=option]");
-        options[0].Click();
+        app.FindAll("[role=option]")[0].Click();
         app.FindAll("[role=option]")[1].Click();
         window.BackwardCommand.Execute(null);
         Assert.Equal(0, window.SearchResultSelectedIndex);
